@@ -1,0 +1,1 @@
+-- rows added by later screens
