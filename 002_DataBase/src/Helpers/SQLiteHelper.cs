@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using System.IO;
 using Mono.Data.Sqlite;
@@ -5,7 +6,8 @@ using Mono.Data.Sqlite;
 namespace DataBase.Helpers
 {
     /// <summary>
-    /// One SQLite file; a missing file is created from Quanovex.sql beside the DataBase assembly.
+    /// One SQLite file; a missing file is created from Quanovex.sql beside the DataBase assembly
+    /// (CodeBase, so a shadow-copied assembly still finds it).
     /// Values are bound as @p0, @p1, ... in argument order.
     /// </summary>
     public class SQLiteHelper
@@ -17,7 +19,7 @@ namespace DataBase.Helpers
             _conStr = "Data Source=" + path + ";Version=3";
             if (!File.Exists(path))
             {
-                string script = Path.Combine(Path.GetDirectoryName(typeof(SQLiteHelper).Assembly.Location), "Quanovex.sql");
+                string script = Path.Combine(Path.GetDirectoryName(new Uri(typeof(SQLiteHelper).Assembly.CodeBase).LocalPath), "Quanovex.sql");
                 SqliteConnection.CreateFile(path);
                 using (var con = Open())
                 using (var tr = con.BeginTransaction())
