@@ -10,7 +10,6 @@ using DataBase.Models;
 using Widgets.Controls;
 using Widgets.Enums;
 using Widgets.Helpers;
-using Widgets.Models;
 
 namespace Quanovex.Views
 {

@@ -133,7 +133,7 @@ namespace Quanovex.Views.Controls
             { 
                 _stepvalue = value;
                 // The step is given in ms but the delay box works in the display unit: 0.01 ms
-                // becomes about 0.346 in INCH.
+                // becomes about 0.346 in CM.
                 edt_delay.Increment = MsToOther(_stepvalue);
             }
         }
@@ -265,9 +265,9 @@ namespace Quanovex.Views.Controls
         {
             this._unit = unit;
 
-            // A TIME unit puts the slider in phase mode (integer degrees); every other unit puts
+            // A PHASE unit puts the slider in phase mode (integer degrees); every other unit puts
             // it in delay mode.
-            if (this._unit == Units.TIME)
+            if (this._unit == Units.PHASE)
             {
                 this._isDelay = false;
 
@@ -289,7 +289,7 @@ namespace Quanovex.Views.Controls
                 tbar.Minimum = (int)(MsToOther(this._minDelay) * 100);
                 tbar.Value = (int)(MsToOther(this._delay) * 100);
 
-                if (this._unit == Units.M)
+                if (this._unit == Units.MS)
                 {
                     // SmallChange counts hundredths on the slider: 1 is 0.01, 35 is 0.35 and 14 is
                     // 0.14, matching the edit box increment.
@@ -305,7 +305,7 @@ namespace Quanovex.Views.Controls
                     tbar.LargeChange = 10;
                     edt_delay.IsLargeChange = false;
 
-                    if (this._unit == Units.INCH)
+                    if (this._unit == Units.CM)
                     {
                         edt_delay.Increment = 0.35f;
                         tbar.SmallChange = 35;
@@ -379,14 +379,14 @@ namespace Quanovex.Views.Controls
                 // to pick the box to focus.
                 _isDelay = true;
                 // The slider mirrors a box only when the unit puts the slider in that box's mode.
-                if(this._unit != Units.TIME)
+                if(this._unit != Units.PHASE)
                     tbar.Value = (int)(MsToOther(_delay) * 100);
             }
             else
             {
                 _phase = (int)text.Value;
                 _isDelay = false;
-                if(this._unit == Units.TIME)
+                if(this._unit == Units.PHASE)
                     tbar.Value = _phase;
             }
             if (ValueChanged != null)
@@ -413,7 +413,7 @@ namespace Quanovex.Views.Controls
         {
             float tar = 0;
             TextBoxEx text;
-            if (this._unit == Units.TIME)
+            if (this._unit == Units.PHASE)
             {
                 _phase = bar.Value;
                 tar = _phase;
@@ -434,21 +434,21 @@ namespace Quanovex.Views.Controls
         //转换不同单位值为ms
         private float OtherToMs(float currentV)
         {
-            // Delay is stored in ms. An INCH value is multiplied by this factor: 10 becomes about
-            // 0.289 ms. M, and any unit without a case, passes through unchanged.
+            // Delay is stored in ms. A CM value is multiplied by this factor: 10 becomes about
+            // 0.289 ms. MS, and any unit without a case, passes through unchanged.
             float constVal = 1;
             float retV = currentV;
             switch (_unit)
             {
-                case Units.INCH:
+                case Units.CM:
                     constVal = 0.028901735f;
                     retV = currentV * constVal;
                     break;
-                case Units.FEET:
+                case Units.INCH:
                     constVal = 0.07341066f;
                     retV = currentV * constVal;
                     break;
-                case Units.M:
+                case Units.MS:
                     break;
             }
             return retV;
@@ -461,15 +461,15 @@ namespace Quanovex.Views.Controls
             float retV = currentV;
             switch (_unit)
             {
-                case Units.INCH:
+                case Units.CM:
                     constVal = 0.028901735f;
                     retV = currentV / constVal;
                     break;
-                case Units.FEET:
+                case Units.INCH:
                     constVal = 0.07341066f;
                     retV = currentV / constVal;
                     break;
-                case Units.M:
+                case Units.MS:
                     break;
             }
             return retV;
