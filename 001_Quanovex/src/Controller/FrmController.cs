@@ -7,7 +7,6 @@ using System.Collections.Generic;
 using Quanovex.DB;
 using Quanovex.Common;
 using Quanovex.Helpers;
-using Quanovex.Widgets;
 using Quanovex.Views;
 using Quanovex.Views.PopupViews;
 
