@@ -392,7 +392,7 @@ namespace Quanovex.Controller
             var count = (frame.Length - 6) / 4;
             if (count < 1)
                 return false;
-            for (var i = 4; i < frame.Length - 2; i+=2)
+            for (var i = 4; i < frame.Length - 2; i+=4)
             {
                 var address = GetFrame(frame, i, 2);
                 var data = GetFrame(frame, i + 2, 2);
