@@ -1,8 +1,5 @@
 using System.Windows.Forms;
-using Quanovex.Utils;
 using Widgets.Enums;
-using Widgets.Utils;
-using Quanovex.Classes;
 
 namespace Quanovex.Views.Controls
 {

@@ -1,4 +1,3 @@
-using ZALMERIO.DSSPlayer.Widgets;
 namespace Quanovex.Views.Controls
 {
     partial class EQBoxer
