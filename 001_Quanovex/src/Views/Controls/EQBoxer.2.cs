@@ -1,6 +1,5 @@
 using System.Windows.Forms;
 using Widgets.Enums;
-using Widgets.Utils;
 
 namespace Quanovex.Views.Controls
 {
