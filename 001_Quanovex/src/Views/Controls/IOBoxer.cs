@@ -362,8 +362,8 @@ namespace Quanovex.Views.Controls
             }
             for (int r = 0; r < 2; r++)
             {
-                _outs[r].SetFontFamily(family);
-                _ins[r].SetFontFamily(family);
+                _outs[r].Font = new Font(family, _outs[r].Font.Size);
+                _ins[r].Font = new Font(family, _ins[r].Font.Size);
             }
         }
 
