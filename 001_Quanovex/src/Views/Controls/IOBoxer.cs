@@ -30,7 +30,7 @@ namespace Quanovex.Views.Controls
         private ContextMenuStripEx _outMenu, _inMenu, _otherInMenu;
         private ToolStripMenuItem _void;
         private Rectangle _linkRect;
-        private bool _isLink, _isL = true;
+        private bool _isLink;
         private string _channel = "Out0";
 
         public IOBoxer()
@@ -124,11 +124,20 @@ namespace Quanovex.Views.Controls
         }
 
         /// <summary>
+        /// A placement or input button opens its menu; a right click opens it as well.
+        /// </summary>
+        private void Menu_Click(object sender, EventArgs e)
+        {
+            Control c = sender as Control;
+            c.ContextMenuStrip.Show(c, new Point(0, c.Height));
+        }
+
+        /// <summary>
         /// Before the placement menu opens, OutPutHelper enables the items this channel may pick.
         /// </summary>
-        private void Out_Click(object sender, EventArgs e)
+        private void OutMenu_Opening(object sender, CancelEventArgs e)
         {
-            _channel = Chn(Array.IndexOf(_outs, sender));
+            _channel = Chn(Array.IndexOf(_outs, _outMenu.SourceControl));
             FieldName = OutPutHelper.GetFieldNameByChannel(_channel);
             foreach (ToolStripMenuItem item in _outMenu.Items)
             {
@@ -137,13 +146,11 @@ namespace Quanovex.Views.Controls
                     OutPutHelper.SetOutMenu(item, this);
                 }
             }
-            _outMenu.Show(sender as Control, new Point(0, (sender as Control).Height));
         }
 
-        private void In_Click(object sender, EventArgs e)
+        private void InMenu_Opening(object sender, CancelEventArgs e)
         {
-            _channel = Chn(Array.IndexOf(_ins, sender));
-            (_isL ? _inMenu : _otherInMenu).Show(sender as Control, new Point(0, (sender as Control).Height));
+            _channel = Chn(Array.IndexOf(_ins, (sender as ContextMenuStrip).SourceControl));
         }
 
         private void Input_Item_Click(object sender, EventArgs e)
@@ -314,7 +321,7 @@ namespace Quanovex.Views.Controls
 
         public void SetInputText(string chn, int type, bool isL)
         {
-            _isL = isL;
+            _ins[Row(chn)].ContextMenuStrip = isL ? _inMenu : _otherInMenu;
             _ins[Row(chn)].Text = "";
             foreach (ToolStripMenuItem item in (isL ? _inMenu : _otherInMenu).Items)
             {
@@ -459,10 +466,10 @@ namespace Quanovex.Views.Controls
                 }
                 _outs[r] = new BButton();
                 _outs[r].Name = "btn_out" + r;
-                _outs[r].Click += Out_Click;
+                _outs[r].Click += Menu_Click;
                 _ins[r] = new BButton();
                 _ins[r].Name = "btn_in" + r;
-                _ins[r].Click += In_Click;
+                _ins[r].Click += Menu_Click;
                 foreach (BButton b in new[] { _outs[r], _ins[r] })
                 {
                     b.BaseColor = Color.FromArgb(51, 44, 43);
@@ -503,6 +510,14 @@ namespace Quanovex.Views.Controls
                 {
                     _otherInMenu.Items.Add(NewItem(t.ToString(), (int)t, Input_Item_Click));
                 }
+            }
+            _outMenu.Opening += OutMenu_Opening;
+            _inMenu.Opening += InMenu_Opening;
+            _otherInMenu.Opening += InMenu_Opening;
+            for (int r = 0; r < 2; r++)
+            {
+                _outs[r].ContextMenuStrip = _outMenu;
+                _ins[r].ContextMenuStrip = _inMenu;
             }
             this.BackColor = Color.FromArgb(73, 74, 73);
             this.Name = "IOBoxer";
