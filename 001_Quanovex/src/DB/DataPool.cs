@@ -75,7 +75,7 @@ namespace Quanovex.DB
         public static void SetStatus(string chn, bool on) { Status[chn] = on; }
 
         /// <summary>
-        /// Link state of a pair by control Tag; FrmEQ fills LinkList.
+        /// Link state by control Tag, as held in LinkList (nothing writes it yet).
         /// </summary>
         public static bool IsLink(string tag)
         {
