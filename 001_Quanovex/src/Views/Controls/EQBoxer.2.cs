@@ -1,7 +1,5 @@
 using System.Windows.Forms;
-using Quanovex.Utils;
 using Widgets.Enums;
-using Quanovex.Classes;
 
 namespace Quanovex.Views.Controls
 {
