@@ -1411,3 +1411,41 @@ INSERT INTO SysLang(LId, FormName, Cname, Ctext) VALUES
 ('L002','Control','C0030','Cancel');
 
 -- rows added by later screens
+
+-- IOBoxer menus
+INSERT INTO MenuLang(LId, Kind, Name, Text) VALUES
+('L001','Menu','x_0_0','前左'),('L002','Menu','x_0_0','Front L'),
+('L001','Menu','x_0_1','前右'),('L002','Menu','x_0_1','Front R'),
+('L001','Menu','x_1_0','后左'),('L002','Menu','x_1_0','Rear L'),
+('L001','Menu','x_1_1','后右'),('L002','Menu','x_1_1','Rear R'),
+('L001','Menu','x_2_2','中置'),('L002','Menu','x_2_2','Center'),
+('L001','Menu','x_3_6','低音炮'),('L002','Menu','x_3_6','Subwoofer'),
+('L001','Menu','tw','高音'),('L002','Menu','tw','Tweeter'),
+('L001','Menu','mid','中音'),('L002','Menu','mid','Mid'),
+('L001','Menu','wf','低音'),('L002','Menu','wf','Woofer'),
+('L001','Menu','tww','二分频'),('L002','Menu','tww','2-Way'),
+('L001','Menu','full','全频'),('L002','Menu','full','Full Range'),
+('L001','Menu','lsw','左低音炮'),('L002','Menu','lsw','Sub L'),
+('L001','Menu','rsw','右低音炮'),('L002','Menu','rsw','Sub R'),
+('L001','Menu','sw','低音炮'),('L002','Menu','sw','Sub'),
+('L001','Menu','void','无'),('L002','Menu','void','None'),
+('L001','Input','L1','L1'),('L002','Input','L1','L1'),
+('L001','Input','L2','L2'),('L002','Input','L2','L2'),
+('L001','Input','C3','C3'),('L002','Input','C3','C3'),
+('L001','Input','C4','C4'),('L002','Input','C4','C4'),
+('L001','Input','C5','C5'),('L002','Input','C5','C5'),
+('L001','Input','C6','C6'),('L002','Input','C6','C6'),
+('L001','Input','C8','C8'),('L002','Input','C8','C8'),
+('L001','Input','C9','C9'),('L002','Input','C9','C9'),
+('L001','Input','LC2','LC2'),('L002','Input','LC2','LC2'),
+('L001','Input','LC8','LC8'),('L002','Input','LC8','LC8'),
+('L001','OtherInput','L1','左'),('L002','OtherInput','L1','L'),
+('L001','OtherInput','L2','右'),('L002','OtherInput','L2','R');
+
+-- FrmEQ
+INSERT INTO SysLang(LId, FormName, Cname, Ctext) VALUES
+('L001','FrmEQ','btn_fc','频率'),('L002','FrmEQ','btn_fc','Fc'),
+('L001','FrmEQ','btn_gain','增益'),('L002','FrmEQ','btn_gain','Gain'),
+('L001','FrmEQ','btn_q','Q'),('L002','FrmEQ','btn_q','Q'),
+('L001','FrmEQ','curve','Num|序号∶ ;Freq|频率∶ ;Q|Q∶ ;Gain|增益∶ ;HPF|高通∶ ;LPF|低通∶ ;Bp|EQ 旁通;LockGain|锁定增益;LockFreq|锁定频率'),
+('L002','FrmEQ','curve','Num|Num∶ ;Freq|Freq∶ ;Q|Q∶ ;Gain|Gain∶ ;HPF|HPF∶ ;LPF|LPF∶ ;Bp|EQ BYPASS;LockGain|Lock Gain;LockFreq|Lock Freq');

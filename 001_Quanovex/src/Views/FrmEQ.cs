@@ -272,13 +272,16 @@ namespace Quanovex.Views
 
         public void InitParam()
         {
-            // Device ranges, as NetController parses PEQ registers.
-            eqBoxer.MaxFc = 22000;
-            eqBoxer.MinFc = 20;
-            eqBoxer.MaxGain = 15;
-            eqBoxer.MinGain = -15;
-            eqBoxer.MaxQ = 15;
-            eqBoxer.MinQ = 0.27f;
+            DataBase.Services.ParamService ps = DataBase.DBController.GetInstance().GetParamService();
+            DataBase.Models.Param p = ps.GetSingleParam(DataPool.DeviceKey, "PEQ", "Fc", "Out");
+            eqBoxer.MaxFc = p.MaxValue;
+            eqBoxer.MinFc = p.MinValue;
+            p = ps.GetSingleParam(DataPool.DeviceKey, "PEQ", "Gain", "Out");
+            eqBoxer.MaxGain = p.MaxValue;
+            eqBoxer.MinGain = p.MinValue;
+            p = ps.GetSingleParam(DataPool.DeviceKey, "PEQ", "Q", "Out");
+            eqBoxer.MaxQ = p.MaxValue;
+            eqBoxer.MinQ = p.MinValue;
             eqBoxer.SetFontSize(DataPool.TextBoxFontSize);
             eqBoxer.ValueChanged += EqBoxer_ValueChanged;
             eq.PeqMoved += Eq_PeqMoved;
