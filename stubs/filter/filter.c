@@ -6,7 +6,7 @@
 #include <math.h>
 
 typedef struct { unsigned char Type; unsigned int Fc; float Gain, Q; unsigned char Bypass; } Peq;
-typedef struct { unsigned char Type, Enable; unsigned short Fc; unsigned char Slope; } Hlp;
+typedef struct { unsigned char Type, Enable; unsigned short Fc; unsigned char Slope; } Hlp; /* Enable holds EQ.SetHlp's bypass flag: non-zero = off */
 
 #define FS 48000.0
 /* FilterConst slope codes 0..15: family (B Butterworth, L Bessel, K Linkwitz-Riley) and order */
@@ -71,7 +71,7 @@ static double complex response(const Peq *peq, int np, const Hlp *hlp, int nh, d
     for (i = 0; i < nh; i++)
     {
         const Hlp *q = &hlp[i];
-        if (!q->Enable || q->Type > 1 || q->Slope > 15 || q->Fc == 0 || q->Fc >= FS / 2) continue;
+        if (q->Enable || q->Type > 1 || q->Slope > 15 || q->Fc == 0 || q->Fc >= FS / 2) continue;
         int lr = fam[q->Slope] == 'K';
         n = lr ? ord[q->Slope] / 2 : ord[q->Slope];
         p = pc[q->Slope];
