@@ -61,7 +61,8 @@ namespace Quanovex.Helpers
                         }
                         FileInfo fi = new FileInfo(filename);
                         pfc.AddFontFile(fi.FullName);
-                        font = pfc.Families[0];
+                        // libgdiplus (Mono) cannot measure a family of a private collection; the same family by name can.
+                        font = Type.GetType("Mono.Runtime") != null ? new FontFamily(pfc.Families[0].Name) : pfc.Families[0];
                     }
                 }
                 else
@@ -85,7 +86,8 @@ namespace Quanovex.Helpers
                         }
                         FileInfo fi = new FileInfo(filename);
                         pfc.AddFontFile(fi.FullName);
-                        font = pfc.Families[0];
+                        // libgdiplus (Mono) cannot measure a family of a private collection; the same family by name can.
+                        font = Type.GetType("Mono.Runtime") != null ? new FontFamily(pfc.Families[0].Name) : pfc.Families[0];
                     }
                 }
 
