@@ -18,7 +18,10 @@ namespace Quanovex
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
             Init();
-            Application.Run(new FrmMain());
+            FrmMain frm = new FrmMain();
+            // FrmMain's LoadForms invokes on the window handle, which Mono makes only after Load.
+            IntPtr handle = frm.Handle;
+            Application.Run(frm);
         }
 
         /// <summary>

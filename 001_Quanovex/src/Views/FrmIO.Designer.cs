@@ -310,7 +310,6 @@ namespace Quanovex.Views
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(14F, 31F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            this.AutoSize = true;
             this.ClientSize = new System.Drawing.Size(2168, 166);
             this.Controls.Add(this.io_6_7);
             this.Controls.Add(this.io_4_5);

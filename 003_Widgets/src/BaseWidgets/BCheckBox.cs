@@ -325,8 +325,9 @@ namespace Widgets.BaseWidgets
             g.SmoothingMode = SmoothingMode.AntiAlias;
             Color bgColor, startColor;
             // Rebuilding the font from the stored family at its current size keeps the family
-            // chosen by SetFontFamily even after Font is replaced.
-            if (this._family != null)
+            // chosen by SetFontFamily even after Font is replaced; an unchanged font is not set
+            // again, as setting it repaints under Mono.
+            if (this._family != null && this.Font.FontFamily.Name != this._family.Name)
             {
                 Single tempSize = this.Font.Size;
                 this.Font = new Font(this._family, tempSize);

@@ -102,8 +102,9 @@ namespace Quanovex.Views.Controls
         // 设置字体
         private void SetFont()
         {
-            // With no family set, the font from InitializeComponent is kept.
-            if (_family == null)
+            // With no family set, the font from InitializeComponent is kept; an unchanged font is
+            // not set again, as setting it repaints under Mono.
+            if (_family == null || Font.FontFamily.Name == _family.Name)
             {
                 return;
             }

@@ -807,7 +807,8 @@ namespace Quanovex.Views.Controls
 
 		private void SetFont()
 		{
-			if (_family != null)
+			// An unchanged font is not set again: setting it repaints under Mono, and OnPaint calls this.
+			if (_family != null && !Font.Equals(new Font(_family, _fSize)))
 			{
 				Font = new Font(_family, _fSize);
 			}
