@@ -1411,7 +1411,6 @@ INSERT INTO SysLang(LId, FormName, Cname, Ctext) VALUES
 ('L002','Control','C0030','Cancel');
 
 -- rows added by later screens
-
 -- IOBoxer menus
 INSERT INTO MenuLang(LId, Kind, Name, Text) VALUES
 ('L001','Menu','x_0_0','前左'),('L002','Menu','x_0_0','Front L'),
@@ -1449,3 +1448,50 @@ INSERT INTO SysLang(LId, FormName, Cname, Ctext) VALUES
 ('L001','FrmEQ','btn_q','Q'),('L002','FrmEQ','btn_q','Q'),
 ('L001','FrmEQ','curve','Num|序号∶ ;Freq|频率∶ ;Q|Q∶ ;Gain|增益∶ ;HPF|高通∶ ;LPF|低通∶ ;Bp|EQ 旁通;LockGain|锁定增益;LockFreq|锁定频率'),
 ('L002','FrmEQ','curve','Num|Num∶ ;Freq|Freq∶ ;Q|Q∶ ;Gain|Gain∶ ;HPF|HPF∶ ;LPF|LPF∶ ;Bp|EQ BYPASS;LockGain|Lock Gain;LockFreq|Lock Freq');
+
+-- popups
+INSERT INTO SysLang(LId, FormName, Cname, Ctext) VALUES
+('L001','FrmLogo','txt_title','请选择联机或脱机工作'),
+('L002','FrmLogo','txt_title','Connect to the device, or work offline?'),
+('L001','FrmLogo','btn_Ok','脱机'),
+('L002','FrmLogo','btn_Ok','Offline'),
+('L001','FrmLogo','btnNo','联机'),
+('L002','FrmLogo','btnNo','Online'),
+('L001','FrmProcess','lbl_title','请稍候'),
+('L002','FrmProcess','lbl_title','Please wait'),
+('L001','FrmLogin','lbl_title','登录'),
+('L002','FrmLogin','lbl_title','Login'),
+('L001','FrmLogin','lbl_psw','密码'),
+('L002','FrmLogin','lbl_psw','Password'),
+('L001','FrmLogin','btn_Ok','确定'),
+('L002','FrmLogin','btn_Ok','OK'),
+('L001','FrmLogin','btnNo','取消'),
+('L002','FrmLogin','btnNo','Cancel'),
+('L001','FrmChangePSW','lbl_title','修改密码'),
+('L002','FrmChangePSW','lbl_title','Change password'),
+('L001','FrmChangePSW','lbl_old','旧密码'),
+('L002','FrmChangePSW','lbl_old','Old password'),
+('L001','FrmChangePSW','lbl_new','新密码'),
+('L002','FrmChangePSW','lbl_new','New password'),
+('L001','FrmChangePSW','lbl_confirm','确认密码'),
+('L002','FrmChangePSW','lbl_confirm','Confirm'),
+('L001','FrmChangePSW','btn_Ok','确定'),
+('L002','FrmChangePSW','btn_Ok','OK'),
+('L001','FrmChangePSW','btnNo','取消'),
+('L002','FrmChangePSW','btnNo','Cancel'),
+('L001','FrmAbout','lbl_title','关于'),
+('L002','FrmAbout','lbl_title','About'),
+('L001','FrmAbout','lbl_fw','固件版本'),
+('L002','FrmAbout','lbl_fw','Firmware Rev'),
+('L001','FrmAbout','lbl_date','设备日期'),
+('L002','FrmAbout','lbl_date','Device Date'),
+('L001','FrmAbout','lbl_time','设备时间'),
+('L002','FrmAbout','lbl_time','Device Time'),
+('L001','FrmMessage','M0005','密码错误。'),
+('L002','FrmMessage','M0005','Wrong password.'),
+('L001','FrmMessage','M0006','旧密码错误。'),
+('L002','FrmMessage','M0006','The old password is wrong.'),
+('L001','FrmMessage','M0007','两次输入的新密码不一致。'),
+('L002','FrmMessage','M0007','The new passwords do not match.'),
+('L001','FrmMessage','M0009','密码修改成功。'),
+('L002','FrmMessage','M0009','Password changed.');
