@@ -30,7 +30,7 @@ namespace Quanovex
         /// </summary>
         internal static void Init()
         {
-            DBController.GetInstance().Init(Path.Combine(Application.StartupPath, "Quanovex.db"));
+            DBController.GetInstance().Init(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Quanovex.db"));
             DataPool.UseRecord = DBController.GetInstance().GetUseService().GetUserLog();
             DataPool.DeviceKey = "QV0808";
             ParamsHelper.Init();
