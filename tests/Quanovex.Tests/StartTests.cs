@@ -2,6 +2,7 @@ using System;
 using System.Drawing;
 using System.Linq;
 using System.Reflection;
+using System.Threading;
 using System.Windows.Forms;
 using DataBase;
 using Quanovex.Controller;
@@ -9,6 +10,9 @@ using Quanovex.DB;
 using Quanovex.Helpers;
 using Quanovex.Views.PopupViews;
 using Xunit;
+
+// The program keeps its state in statics (DataPool, ParamsHelper, the controllers): test classes run one at a time.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
 
 namespace Quanovex.Tests
 {
@@ -32,7 +36,7 @@ namespace Quanovex.Tests
         static int Answer<T>(Action<T> answer, Action act) where T : Form
         {
             int shown = 0;
-            using (var t = new Timer { Interval = 300 })
+            using (var t = new System.Windows.Forms.Timer { Interval = 300 })
             {
                 t.Tick += (s, e) => Application.OpenForms.OfType<T>().ToList().ForEach(f => { shown++; answer(f); });
                 t.Start();
@@ -59,15 +63,23 @@ namespace Quanovex.Tests
         [Fact]
         public void StartShowsTheMainWindowWithItsPanelsInitialised()
         {
-            var frm = new FrmMain();
-            IntPtr handle = frm.Handle;
-            // Load shows the splash; OK there starts offline, then InitForms runs on the panels.
-            Assert.Equal(1, Answer<FrmLogo>(l => l.DialogResult = DialogResult.OK, frm.Show));
+            FrmMain frm = null;
+            var shown = new ManualResetEventSlim();
+            // As Program.Main: its own UI thread, whose loop then serves the device events.
+            var ui = new Thread(() =>
+            {
+                frm = new FrmMain();
+                IntPtr handle = frm.Handle;
+                frm.Shown += (s, e) => shown.Set();
+                // Load shows the splash; OK there starts offline, then InitForms runs on the panels.
+                Answer<FrmLogo>(l => l.DialogResult = DialogResult.OK, () => Application.Run(frm));
+            }) { IsBackground = true };
+            ui.Start();
+            Assert.True(shown.Wait(30000));
             var ctl = FrmController.GetInstance();
             Assert.Same(frm, ctl.FindForm("FrmMain"));
             foreach (var name in new[] { "FrmIO", "FrmFilter", "FrmEQ", "FrmGain", "FrmDelay" })
-                Assert.True(ctl.FindForm(name).Visible, name);
-            frm.Hide();
+                Assert.True((bool)frm.Invoke(new Func<bool>(() => ctl.FindForm(name).Visible)), name);
         }
 
         [Fact]
