@@ -124,11 +124,12 @@ namespace Quanovex.Views.Controls
         }
 
         /// <summary>
-        /// A placement or input button opens its menu; a right click opens it as well.
+        /// A placement or input button opens its menu for its row (Mono's Show leaves SourceControl unset).
         /// </summary>
         private void Menu_Click(object sender, EventArgs e)
         {
             Control c = sender as Control;
+            _channel = Chn(c == _outs[1] || c == _ins[1] ? 1 : 0);
             c.ContextMenuStrip.Show(c, new Point(0, c.Height));
         }
 
@@ -137,7 +138,6 @@ namespace Quanovex.Views.Controls
         /// </summary>
         private void OutMenu_Opening(object sender, CancelEventArgs e)
         {
-            _channel = Chn(Array.IndexOf(_outs, _outMenu.SourceControl));
             FieldName = OutPutHelper.GetFieldNameByChannel(_channel);
             foreach (ToolStripMenuItem item in _outMenu.Items)
             {
@@ -146,11 +146,6 @@ namespace Quanovex.Views.Controls
                     OutPutHelper.SetOutMenu(item, this);
                 }
             }
-        }
-
-        private void InMenu_Opening(object sender, CancelEventArgs e)
-        {
-            _channel = Chn(Array.IndexOf(_ins, (sender as ContextMenuStrip).SourceControl));
         }
 
         private void Input_Item_Click(object sender, EventArgs e)
@@ -162,8 +157,7 @@ namespace Quanovex.Views.Controls
         }
 
         /// <summary>
-        /// A speaker or subwoofer pick. It is refused when the placement mirrored onto the other
-        /// channel of the pair is already held by a channel outside this box.
+        /// A speaker or subwoofer pick.
         /// </summary>
         private void Out_Item_Click(object sender, EventArgs e)
         {
@@ -175,27 +169,24 @@ namespace Quanovex.Views.Controls
                 side = spk;
                 spk = (byte)SPEAKER.BASS;
             }
-            byte pside = side;
-            if (spk != (byte)SPEAKER.BASS && side < 2)
-            {
-                pside = (byte)(side ^ 1);
-            }
-            bool mirrored = !(site == 3 && side == 2) && !(site == 2 && side == 2);
-            foreach (KeyValuePair<string, OutName> kv in OutPutHelper.GetOutMode)
-            {
-                OutName o = kv.Value;
-                if (mirrored && o != null && kv.Key != Chn(0) && kv.Key != Chn(1)
-                    && o.Site == site && o.Side == pside && o.Speaker == spk)
-                {
-                    Freq_Wrong_Clicked?.Invoke(this, e);
-                    return;
-                }
-            }
             ZSite = site;
             XSide = side;
             Spk = spk;
             OutText = site == (byte)SiteEnum.OUT ? item.Text : item.OwnerItem.Text + " " + item.Text;
             Freq_Clicked?.Invoke(this, e);
+        }
+
+        /// <summary>
+        /// A click on a placement that OutPutHelper.SetOutMenu disabled is the forbidden pick.
+        /// </summary>
+        private void Out_Item_MouseUp(object sender, MouseEventArgs e)
+        {
+            ToolStripItem item = (sender as ToolStrip).GetItemAt(e.Location);
+            if (item != null && !item.Enabled)
+            {
+                _outMenu.Close();
+                Freq_Wrong_Clicked?.Invoke(this, e);
+            }
         }
 
         /// <summary>
@@ -293,7 +284,7 @@ namespace Quanovex.Views.Controls
         {
             if (site == 10)
             {
-                return Find(_outMenu.Items, _subs[Math.Min((int)side, 2)])?.Text ?? "";
+                return Find(Find(_outMenu.Items, "x_3_6").DropDownItems, _subs[Math.Min((int)side, 2)])?.Text ?? "";
             }
             if (spk == (byte)Speaker.无通道)
             {
@@ -491,6 +482,7 @@ namespace Quanovex.Views.Controls
                 {
                     p.DropDownItems.Add(NewItem(_spks[i], (byte)i, Out_Item_Click));
                 }
+                p.DropDown.MouseUp += Out_Item_MouseUp;
                 _outMenu.Items.Add(p);
             }
             ToolStripMenuItem sub = NewItem("x_3_6", null, null);
@@ -498,6 +490,7 @@ namespace Quanovex.Views.Controls
             {
                 sub.DropDownItems.Add(NewItem(_subs[i], (byte)i, Out_Item_Click));
             }
+            sub.DropDown.MouseUp += Out_Item_MouseUp;
             _outMenu.Items.Add(sub);
             _void = NewItem("void", null, Void_Click);
             _outMenu.Items.Add(_void);
@@ -512,8 +505,6 @@ namespace Quanovex.Views.Controls
                 }
             }
             _outMenu.Opening += OutMenu_Opening;
-            _inMenu.Opening += InMenu_Opening;
-            _otherInMenu.Opening += InMenu_Opening;
             for (int r = 0; r < 2; r++)
             {
                 _outs[r].ContextMenuStrip = _outMenu;
