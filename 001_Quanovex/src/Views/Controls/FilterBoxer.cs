@@ -100,7 +100,9 @@ namespace Quanovex.Views.Controls
         {
             if (_isFc)
             {
-                _value = CalculateFc((int)v);
+                // The log scale is coarser than 1 Hz: a position that already shows _value keeps it exact.
+                if ((int)v != CalculatePos(_value))
+                    _value = CalculateFc((int)v);
                 edt.Value = _value;
             }
             else
