@@ -68,6 +68,7 @@ namespace Quanovex.Tests
         [Fact]
         public void IOStripSourcePlacementInputLinkAndTestReachTheDeviceAndReadBack()
         {
+            Assert.NotNull(App.Main);
             App.Online();
             Form io = Panel("FrmIO");
             var box = (IOBoxer)App.Ui(() => Find(io, "io_2_3"));
