@@ -200,7 +200,7 @@ namespace Quanovex.Views.Controls
 
                 this.edt_delay.Value = MsToOther(this._delay);
                 if (_isDelay)
-                    this.tbar.Value = (int)(MsToOther(this._delay) * 100);
+                    this.tbar.Value = (int)Math.Round(MsToOther(this._delay) * 100);
             }
         }
 
@@ -287,7 +287,7 @@ namespace Quanovex.Views.Controls
                 // survive as integers: 2.5 in the current unit is slider value 250.
                 tbar.Maximum = (int)(MsToOther(this._maxDelay) * 100);
                 tbar.Minimum = (int)(MsToOther(this._minDelay) * 100);
-                tbar.Value = (int)(MsToOther(this._delay) * 100);
+                tbar.Value = (int)Math.Round(MsToOther(this._delay) * 100);
 
                 if (this._unit == Units.MS)
                 {
@@ -380,7 +380,7 @@ namespace Quanovex.Views.Controls
                 _isDelay = true;
                 // The slider mirrors a box only when the unit puts the slider in that box's mode.
                 if(this._unit != Units.PHASE)
-                    tbar.Value = (int)(MsToOther(_delay) * 100);
+                    tbar.Value = (int)Math.Round(MsToOther(_delay) * 100);
             }
             else
             {

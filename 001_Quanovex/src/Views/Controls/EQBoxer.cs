@@ -29,6 +29,10 @@ namespace Quanovex.Views.Controls
         /// </summary>
         private EQType _eqType = EQType.Fc, _barType = EQType.Fc;
         private BTrackBarEx _bar;
+        /// <summary>
+        /// Set while a box or host value places a slider, so the slider does not write its rounded value back.
+        /// </summary>
+        private bool _isSync;
 
         private IContainer components;
         private Panel pnl_0;
@@ -226,6 +230,7 @@ namespace Quanovex.Views.Controls
                 // not numeric. Any box whose name contains neither "fc" nor "gain" is treated as
                 // Q.
                 _idx = Convert.ToInt16(textBox.Tag.ToString());
+                _isSync = true;
                 if (textBox.Name.Contains("fc"))
                 {
                     _fc = textBox.Value;
@@ -303,6 +308,7 @@ namespace Quanovex.Views.Controls
                 }
                 // Editing a box also makes its band the active slider, so keyboard and highlight
                 // state follow the last edit.
+                _isSync = false;
                 ActivedBars(textBox.Tag.ToString());
             }
             // The host is notified for every box change, including changes made by GetBarValue
@@ -485,6 +491,10 @@ namespace Quanovex.Views.Controls
         /// <param name="v"></param>
         private void TBar_ValueChanged(object sender, decimal v)
         {
+            if (_isSync)
+            {
+                return;
+            }
             // The sender becomes the current slider before its value is read, so GetBarValue
             // updates the matching band's box.
             _bar = sender as BTrackBarEx;
@@ -691,6 +701,7 @@ namespace Quanovex.Views.Controls
         /// <param name="minValue"></param>
         private void SetBar(float maxValue, float minValue)
         {
+            _isSync = true;
             foreach (Control con in Controls)
             {
                 if (con is Panel)
@@ -746,6 +757,7 @@ namespace Quanovex.Views.Controls
                     }
                 }
             }
+            _isSync = false;
         }
 
 
@@ -911,6 +923,7 @@ namespace Quanovex.Views.Controls
             qBox.Refresh();
 
             BTrackBarEx bar = panel.Controls["bar" + idx] as BTrackBarEx;
+            _isSync = true;
             if (_barType == EQType.Fc)
             {
                 // This uses the same log mapping as SetBar. An fc of 1000 places the slider at
@@ -926,6 +939,7 @@ namespace Quanovex.Views.Controls
                 bar.Value = (int)(q * 100);
             }
             bar.Refresh();
+            _isSync = false;
         }
 
         /// <summary>
