@@ -523,6 +523,8 @@ namespace Quanovex
             {
                 DataPool.Online = false;
                 _isRead = false;
+                // Offline mode: the disconnect it raises is not the device going away.
+                _isOffMode = true;
                 DataProcessor.SendThreadClose();
                 HIDHelper.DisconnectUSB();
                 FrmController.GetInstance().HideProgressBar();

@@ -124,7 +124,9 @@ namespace Quanovex.Tests
         {
             if (DataPool.Online)
                 return;
-            Menu("connect");
+            // The screen timer runs while a connect (e.g. one after a login) is under way.
+            if (!Field<System.Timers.Timer>("tm_Screen").Enabled)
+                Menu("connect");
             // The read ends by starting the heartbeat, which the disconnect and the read's start have stopped.
             if (!WaitFor(() => DataPool.Online && !Field<bool>("_isRead") && Field<System.Timers.Timer>("tm_heart").Enabled, 60000))
                 throw new TimeoutException("online");
