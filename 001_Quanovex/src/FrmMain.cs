@@ -53,6 +53,11 @@ namespace Quanovex
         private bool _isSaveName = false;
 
         /// <summary>
+        /// 退出前保存
+        /// </summary>
+        private bool _isExit = false;
+
+        /// <summary>
         /// 是否第一次运行
         /// </summary>
         private bool _isFirstRun=false;
@@ -201,6 +206,12 @@ namespace Quanovex
                     if (_no!=0)
                     {
                         HardSave(_no);
+                        // Online, the slot save ends on the device's ACK (RecAckEvents), which exits again.
+                        _isExit = DataPool.Online;
+                        if (_isExit)
+                        {
+                            return;
+                        }
                     }
                     else
                     {
@@ -845,6 +856,11 @@ namespace Quanovex
 
                     tm_heart.Enabled = true;
                     FrmController.GetInstance().ShowTips("M0014");
+                    if (_isExit)
+                    {
+                        _no = 0;
+                        btn_exit_Click(btn_exit, EventArgs.Empty);
+                    }
                 }
 
             }));
