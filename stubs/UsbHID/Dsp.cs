@@ -22,6 +22,8 @@ namespace UsbHID
         static readonly List<Protocols> _image;
         static readonly ushort _set;
         static readonly BlockingCollection<Tuple<byte[], Action<byte[]>>> _queue = new BlockingCollection<Tuple<byte[], Action<byte[]>>>();
+        // Replies go out in order on their own thread, so a host slow to take one does not hold up the registers.
+        static readonly BlockingCollection<Action> _replies = new BlockingCollection<Action>();
 
         static Dsp()
         {
@@ -31,6 +33,7 @@ namespace UsbHID
             for (int i = 0; i < 3; i++)
                 Mem[i] = (ushort)(Key[i * 2] << 8 | Key[i * 2 + 1]);
             new Thread(Run) { IsBackground = true }.Start();
+            new Thread(() => { foreach (Action a in _replies.GetConsumingEnumerable()) a(); }) { IsBackground = true }.Start();
         }
 
         /// <summary>
@@ -50,7 +53,10 @@ namespace UsbHID
         static void Run()
         {
             foreach (var t in _queue.GetConsumingEnumerable())
-                t.Item2(Handle(t.Item1));
+            {
+                byte[] r = Handle(t.Item1);
+                _replies.Add(() => t.Item2(r));
+            }
         }
 
         static ushort Word(byte[] f, int i) { return (ushort)(f[i] << 8 | f[i + 1]); }
