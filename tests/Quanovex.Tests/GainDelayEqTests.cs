@@ -90,7 +90,7 @@ namespace Quanovex.Tests
             App.Online();
         }
 
-        [Fact(Skip = "hangs under the harness: unfinished")]
+        [Fact]
         public void LinkedFadersMoveTogetherAndGainAndMuteComeBackOnARead()
         {
             App.Online();
@@ -119,7 +119,7 @@ namespace Quanovex.Tests
             Assert.Equal(new object[] { -2f, true, -12.5f }, App.Ui(() => new object[] { ch1.Value, ch1.Mute, main.Value }));
         }
 
-        [Fact(Skip = "hangs under the harness: unfinished")]
+        [Fact]
         public void LinkedDelaysMoveTogetherEachUnitShowsTheDelayAndPhaseComesBackOnARead()
         {
             App.Online();
@@ -152,7 +152,7 @@ namespace Quanovex.Tests
             Assert.Equal(new object[] { 2.5f, 180 }, App.Ui(() => new object[] { d1.Delay, d2.Phase }));
         }
 
-        [Fact(Skip = "hangs under the harness: unfinished")]
+        [Fact]
         public void EqEditsInTableSlidersAndCurveReachBothLinkedChannelsAndComeBackOnARead()
         {
             App.Online();
