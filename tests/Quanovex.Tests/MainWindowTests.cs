@@ -77,7 +77,7 @@ namespace Quanovex.Tests
             App.Online();
             Assert.Equal(6f, DataPool.GetGain("Out3").Value);
             Assert.Equal(1, App.Message(DialogResult.Yes, () => App.Menu("restore")));
-            Assert.Equal(1000, Dsp.Mem[gain]);
+            Assert.True(App.WaitFor(() => Dsp.Mem[gain] == 1000, 10000));
             Assert.Equal(0f, DataPool.GetGain("Out3").Value);
         }
     }

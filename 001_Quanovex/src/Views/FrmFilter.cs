@@ -1311,14 +1311,16 @@ namespace Quanovex.Views
                 this.CheckBoxClicked(btn_off);
                 type = FilterType(hpf.Type);
             }
+            // SetType moves the bars, whose change handlers overwrite the types: they are kept first.
+            byte ht = hpf.Type, lt = lpf.Type;
             //设置形状
             this.slope_hp.SetType(type);
             this.slope_lp.SetType(type);
 
             // The shape is set before the slope is restored, presumably because the slope value is
             // interpreted per curve type.
-            this.slope_hp.FilterSlope = hpf.Type;
-            this.slope_lp.FilterSlope = lpf.Type;
+            this.slope_hp.FilterSlope = ht;
+            this.slope_lp.FilterSlope = lt;
             //设置可见性
             this.SetEnable(hpf.Bypass == 0, lpf.Bypass == 0, hpf.Bypass, lpf.Bypass);
             this._isBW = false;
