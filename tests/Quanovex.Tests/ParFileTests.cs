@@ -36,16 +36,17 @@ namespace Quanovex.Tests
             DataPool.SavePath = path;
             App.Message(DialogResult.OK, () => App.Menu("save"));
             var map = (Dictionary<ushort, ushort>)ObjHelper.DeserializeBinary(File.ReadAllBytes(path));
+            ushort delay = ParamsHelper.GetAddress("Out1", "Delay", null), saved = map[delay];
             map[0] = 0x5858;
             File.WriteAllBytes(other, ObjHelper.SerializeObject(map));
-            Dsp.Mem[0x20A1] = 777;
+            Dsp.Mem[delay] = 777;
             Dsp.Mem[0x1003] = 0;
             Open(other);
             Assert.False(App.Field<bool>("_isLoad"));
             Open(path);
             Assert.True(App.WaitFor(() => Dsp.Mem[0x1003] == 0xff, 20000));
             DataPool.SavePath = null;
-            Assert.Equal(0, Dsp.Mem[0x20A1]);
+            Assert.Equal(saved, Dsp.Mem[delay]);
         }
     }
 }
