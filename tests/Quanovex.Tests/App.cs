@@ -59,8 +59,9 @@ namespace Quanovex.Tests
             List<Form> forms = Application.OpenForms.Cast<Form>().Where(f => f.Visible).ToList();
             lock (_answers)
                 foreach (var f in forms)
+                    // Deferred: under Mono the timer does not tick again while its handler runs (popups opened by an answer).
                     foreach (var a in _answers.Where(a => a.Key.IsInstanceOfType(f)).ToList())
-                        a.Value(f);
+                        f.BeginInvoke(a.Value, f);
         }
 
         public static void Ui(Action act)

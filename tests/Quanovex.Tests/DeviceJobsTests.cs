@@ -1,6 +1,10 @@
 using System;
+using System.Linq;
+using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
+using DataBase;
+using Quanovex.DB;
 using Quanovex.Views.PopupViews;
 using UsbHID;
 using Xunit;
@@ -8,10 +12,12 @@ using Xunit;
 namespace Quanovex.Tests
 {
     /// <summary>
-    /// The main window's device jobs (about, heartbeat) against the simulated DSP.
+    /// The main window's device jobs (password, slots, about, exit, heartbeat, unplug) against the simulated DSP.
     /// </summary>
     public class DeviceJobsTests
     {
+        const ushort Out7Gain = 0x2086, Startup = 0x1003;
+
         /// <summary>
         /// On the UI thread (inside a popup's answer): lets the device replies in until cond holds.
         /// </summary>
@@ -19,6 +25,64 @@ namespace Quanovex.Tests
         {
             for (var end = DateTime.Now.AddSeconds(20); !cond() && DateTime.Now < end; Thread.Sleep(20))
                 Application.DoEvents();
+        }
+
+        static T Get<T>(object o, string name)
+        {
+            return (T)o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
+        }
+
+        static void Click(Control c, string name)
+        {
+            ((Button)c.Controls.Find(name, true)[0]).PerformClick();
+        }
+
+        static bool ReadDone()
+        {
+            return DataPool.Online && !App.Field<bool>("_isRead") && App.Field<System.Timers.Timer>("tm_heart").Enabled;
+        }
+
+        /// <summary>
+        /// Opens FrmLoad from the menu ("wtd" save, "rfd" load), waits for its slot names, acts on it and closes it;
+        /// every FrmMessage gets Yes. Returns how many FrmMessages there were.
+        /// </summary>
+        static int Slots(string menu, Action<FrmLoad> act)
+        {
+            return App.Message(DialogResult.Yes, () => App.Answer<FrmLoad>(f =>
+            {
+                Pump(() => !Get<bool>(f, "_isStartupNo") && !Get<bool>(f, "_isReadName"));
+                act(f);
+                Click(f, "btn_close");
+            }, () => App.Item(menu).PerformClick()));
+        }
+
+        static void Slot(FrmLoad f, int no)
+        {
+            typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f.Controls.Find("btn" + (no - 1), true)[0], new object[] { EventArgs.Empty });
+        }
+
+        static void Delete(FrmLoad f, int no)
+        {
+            Get<ContextMenuStrip>(f.Controls.Find("fileMenu", true)[0], "_menu").Items.Cast<ToolStripItem>().First(i => i.Text == "POS" + no).PerformClick();
+        }
+
+        [Fact]
+        public void ChangedPasswordIsAskedForOnTheNextConnect()
+        {
+            App.Online();
+            var db = DBController.GetInstance().GetDeviceService();
+            try
+            {
+                Assert.Equal(1, App.Message(DialogResult.OK, () => App.Answer<FrmChangePSW>(f =>
+                {
+                    f.Controls.Find("txt_new", true)[0].Text = f.Controls.Find("txt_confirm", true)[0].Text = "57";
+                    Click(f, "btn_Ok");
+                }, () => App.Menu("changepsw"))));
+                App.Menu("connect");
+                Assert.Equal(1, App.Answer<FrmLogin>(f => { f.Controls.Find("txt_psw", true)[0].Text = "57"; Click(f, "btn_Ok"); }, () => App.Menu("connect")));
+                Assert.True(App.WaitFor(ReadDone, 60000));
+            }
+            finally { db.ChangePSW(DataPool.DeviceKey, "57", ""); }
         }
 
         [Fact]
@@ -47,6 +111,38 @@ namespace Quanovex.Tests
             Dsp.Mem[0x1000] = 1000;
             Assert.True(set);
             Assert.True(App.WaitFor(() => App.Field<System.Timers.Timer>("tm_heart").Interval == 1000, 10000));
+        }
+
+        [Fact]
+        public void ExitAsksToSaveToTheSlotAndTheSaveReachesTheDevice()
+        {
+            App.Online();
+            typeof(FrmMain).GetField("_no", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(App.Main, 5);
+            Dsp.Mem[Out7Gain] = 930;
+            bool exiting = false;
+            // The save ends with the M0014 tip, after which the program exits: the answer stops that here (Environment.Exit).
+            Assert.Equal(2, App.Answer<FrmMessage>(m =>
+            {
+                if (App.Field<bool>("_isExit"))
+                    typeof(FrmMain).GetField("_isExit", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(App.Main, !(exiting = true));
+                m.DialogResult = DialogResult.Yes;
+                m.Close();
+            }, () => { Click(App.Main, "btn_exit"); Pump(() => exiting); }));
+            Assert.True(exiting);
+            Assert.Equal(5, Dsp.Mem[Startup]);
+            Assert.Equal(930, Dsp.Mem[Out7Gain + 0x5000]);
+            Dsp.Mem[Out7Gain] = 1000;
+        }
+
+        [Fact]
+        public void UnpluggedDeviceAsksToReconnectAndYesKeepsTheProgram()
+        {
+            App.Online();
+            Assert.Equal(1, App.Message(DialogResult.Yes, () => UsbHidDevice.Present = false));
+            UsbHidDevice.Present = true;
+            Assert.False(DataPool.Online);
+            Assert.True(App.Ui(() => App.Main.Visible));
+            App.Online();
         }
     }
 }
