@@ -63,7 +63,9 @@ namespace Quanovex.Tests
 
         static void Delete(FrmLoad f, int no)
         {
-            Get<ContextMenuStrip>(f.Controls.Find("fileMenu", true)[0], "_menu").Items.Cast<ToolStripItem>().First(i => i.Text == "POS" + no).PerformClick();
+            var m = f.Controls.Find("fileMenu", true)[0];
+            var item = new ToolStripMenuItem("POS" + no) { Name = Get<System.Collections.Generic.List<string>>(f, "_list").IndexOf("POS" + no).ToString() };
+            m.GetType().GetMethod("Item_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(m, new object[] { item, EventArgs.Empty });
         }
 
         [Fact]
@@ -83,6 +85,23 @@ namespace Quanovex.Tests
                 Assert.True(App.WaitFor(ReadDone, 60000));
             }
             finally { db.ChangePSW(DataPool.DeviceKey, "57", ""); }
+        }
+
+        [Fact]
+        public void SlotIsSavedLoadedAndDeletedButNotTheStartupSlot()
+        {
+            App.Online();
+            Dsp.Mem[Out7Gain] = 950;
+            Assert.Equal(2, Slots("wtd", f => { Slot(f, 6); Pump(() => Dsp.Mem[Startup] == 6); }));
+            Assert.Equal(950, Dsp.Mem[Out7Gain + 0x6000]);
+            Dsp.Mem[Out7Gain] = 1000;
+            Slots("rfd", f => { Slot(f, 6); Pump(ReadDone); });
+            Assert.Equal(-5f, DataPool.GetGain("Out7").Value);
+            Assert.True(App.WaitFor(() => Dsp.Mem[Out7Gain] == 950));
+            // Slot 6 is the startup slot (M0013); after a save to slot 7 it can go.
+            Assert.Equal(3, Slots("wtd", f => { Delete(f, 6); Slot(f, 7); Pump(() => Dsp.Mem[Startup] == 7); }));
+            Assert.Equal(1, Slots("wtd", f => { Delete(f, 6); Pump(() => !Get<bool>(f, "_isDelete")); }));
+            Assert.Equal(0, Dsp.Mem[0x2002 + 0x6000]);
         }
 
         [Fact]
