@@ -123,13 +123,18 @@ namespace Quanovex.Tests
         /// </summary>
         public static void Online()
         {
-            if (DataPool.Online)
-                return;
-            // The screen timer runs while a connect (e.g. one after a login) is under way.
-            if (!Field<System.Timers.Timer>("tm_Screen").Enabled)
-                Menu("connect");
             // The read ends by starting the heartbeat, which the disconnect and the read's start have stopped.
-            if (!WaitFor(() => DataPool.Online && !Field<bool>("_isRead") && Field<System.Timers.Timer>("tm_heart").Enabled, 60000))
+            Func<bool> online = () => DataPool.Online && !Field<bool>("_isRead") && Field<System.Timers.Timer>("tm_heart").Enabled;
+            if (Ui(online))
+                return;
+            // The screen timer runs while a connect (e.g. one after a login) is under way; DataPool.Online set by a
+            // test without the window (CoreTests) is no connection of the window.
+            if (!Field<System.Timers.Timer>("tm_Screen").Enabled && !Field<bool>("_isRead"))
+            {
+                DataPool.Online = false;
+                Menu("connect");
+            }
+            if (!WaitFor(online, 60000))
                 throw new TimeoutException("online");
         }
 
