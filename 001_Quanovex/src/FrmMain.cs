@@ -768,7 +768,7 @@ namespace Quanovex
                 DataProcessor.SendThreadClose();
                 _isRead = false;
                 // _isOffMode makes sure the reconnect question is asked only once per disconnect.
-                // Answering anything other than Yes exits the app.
+                // Yes reconnects as File > Connect does; any other answer exits the app.
                 if (_isOffMode)
                 {
                     return;
@@ -779,6 +779,7 @@ namespace Quanovex
                     btn_exit_Click(btn_exit, new EventArgs());
                     return;
                 }
+                Connected();
             }));
         }
 

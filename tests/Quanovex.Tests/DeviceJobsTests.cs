@@ -4,7 +4,9 @@ using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using DataBase;
+using Quanovex.Controller;
 using Quanovex.DB;
+using Quanovex.Views.Controls;
 using Quanovex.Views.PopupViews;
 using UsbHID;
 using Xunit;
@@ -154,14 +156,21 @@ namespace Quanovex.Tests
         }
 
         [Fact]
-        public void UnpluggedDeviceAsksToReconnectAndYesKeepsTheProgram()
+        public void UnpluggedDeviceAsksToReconnectAndYesReconnectsWhenItIsBack()
         {
             App.Online();
             Assert.Equal(1, App.Message(DialogResult.Yes, () => UsbHidDevice.Present = false));
-            UsbHidDevice.Present = true;
             Assert.False(DataPool.Online);
             Assert.True(App.Ui(() => App.Main.Visible));
-            App.Online();
+            Dsp.Mem[Out7Gain] = 950;
+            UsbHidDevice.Present = true;
+            try
+            {
+                Assert.True(App.WaitFor(ReadDone, 60000));
+                Assert.Equal(App.Field<string[]>("_connectStr")[0], App.Title);
+                Assert.Equal(-5f, App.Ui(() => ((GainBoxer)FrmController.GetInstance().FindForm("FrmGain").Controls.Find("gain_ch7", true)[0]).Value));
+            }
+            finally { Dsp.Mem[Out7Gain] = 1000; }
         }
     }
 }

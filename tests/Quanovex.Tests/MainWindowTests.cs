@@ -1,3 +1,6 @@
+using System.Drawing;
+using System.Linq;
+using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using DataBase;
@@ -6,6 +9,7 @@ using Quanovex.DB;
 using Quanovex.Helpers;
 using Quanovex.Views.PopupViews;
 using UsbHID;
+using Widgets.Controls;
 using Xunit;
 
 namespace Quanovex.Tests
@@ -21,14 +25,35 @@ namespace Quanovex.Tests
                 App.Menu("connect");
         }
 
+        /// <summary>
+        /// Opens the File menu as its button does and returns the names of the items its renderer draws grey.
+        /// </summary>
+        static string[] GreyFileItems()
+        {
+            return App.Ui(() =>
+            {
+                typeof(FrmMain).GetMethod("SetMenuLanguage", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(App.Main, null);
+                var menu = App.Field<ContextMenuStripEx>("menu");
+                using (var g = Graphics.FromImage(new Bitmap(1, 1)))
+                    return menu.Items.OfType<ToolStripMenuItem>().Where(i =>
+                    {
+                        var e = new ToolStripItemTextRenderEventArgs(g, i, i.Text, Rectangle.Empty, Color.Red, i.Font, TextFormatFlags.Default);
+                        menu.Renderer.DrawItemText(e);
+                        return e.TextColor == SystemColors.GrayText;
+                    }).Select(i => i.Name).OrderBy(n => n).ToArray();
+            });
+        }
+
         [Fact]
         public void ConnectReadsTheDeviceAndTheTitleShowsOnline()
         {
             Offline();
             string[] texts = App.Field<string[]>("_connectStr");
             Assert.Equal(texts[1], App.Title);
+            Assert.Equal(new[] { "changepsw", "rfd", "wtd" }, GreyFileItems());
             App.Online();
             Assert.Equal(texts[0], App.Title);
+            Assert.Empty(GreyFileItems());
             Assert.Equal(DataPool.DeviceKey, Dsp.Key);
         }
     

@@ -63,7 +63,7 @@ namespace Widgets.Renders
 
         protected override void OnRenderItemText(ToolStripItemTextRenderEventArgs e)
         {
-            e.TextColor = e.Item.Selected && e.Item.Enabled ? _menu.HoverFore : _menu.Fore;
+            e.TextColor = !e.Item.Enabled ? SystemColors.GrayText : e.Item.Selected ? _menu.HoverFore : _menu.Fore;
             base.OnRenderItemText(e);
         }
 
