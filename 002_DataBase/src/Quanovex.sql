@@ -1204,15 +1204,15 @@ UPDATE Protocols SET DeviceKey='QV0808' WHERE DeviceKey IS NULL;
 -- Ranges in display units (dB, ms, degrees); OUTMODE/MODE hold one value per output; PEQ Q default is raw Q*100.
 INSERT INTO Param(DeviceKey, Mod, Name, IO, MinValue, MaxValue, DefValue) VALUES
 ('QV0808','GAIN','Gain','Out',-60,15,'0'),
-('QV0808','MAIN_GAIN','Gain','In',-60,15,'0'),
-('QV0808','SUBGAIN','Gain','Out',-60,15,'0'),
+('QV0808','MAIN_GAIN','Gain','In',-40,12,'0'),
+('QV0808','SUBGAIN','Gain','Out',0,12,'0'),
 ('QV0808','DELAY','Time','Out',0,15,'0'),
 ('QV0808','PHASE','Phase','Out',0,360,'0'),
 ('QV0808','OUTMODE','Site','Out',0,3,'0,0,0,0,1,1,3,3'),
 ('QV0808','OUTMODE','Side','Out',0,2,'0,1,0,1,0,1,0,1'),
 ('QV0808','OUTMODE','Speaker','Out',0,7,'0,0,2,2,4,4,6,6'),
 ('QV0808','MODE','Mode','Out',0,11,'1,2,1,2,1,2,1,2'),
-('QV0808','PEQ','Fc','Out',20,20000,'20,25,31,40,50,63,80,100,125,160,200,250,315,400,500,630,800,1000,1250,1600,2000,2500,3150,4000,5000,6300,8000,10000,12500,16000,20000'),
+('QV0808','PEQ','Fc','Out',20,22000,'20,25,31,40,50,63,80,100,125,160,200,250,315,400,500,630,800,1000,1250,1600,2000,2500,3150,4000,5000,6300,8000,10000,12500,16000,20000'),
 ('QV0808','PEQ','Gain','Out',-15,15,'0'),
 ('QV0808','PEQ','Q','Out',0.27,15,'141');
 

@@ -94,12 +94,13 @@ namespace Quanovex.Tests
         public void LinkedFadersMoveTogetherAndGainAndMuteComeBackOnARead()
         {
             App.Online();
-            GainBoxer ch0 = null, ch1 = null, main = null;
+            GainBoxer ch0 = null, ch1 = null, main = null, sub = null;
             App.Ui(() =>
             {
                 ch0 = Ctl<GainBoxer>("FrmGain", "gain_ch0");
                 ch1 = Ctl<GainBoxer>("FrmGain", "gain_ch1");
                 main = Ctl<GainBoxer>("FrmGain", "gain_main");
+                sub = Ctl<GainBoxer>("FrmGain", "gain_sub");
                 ch1.Value = 3f;
             });
             Reg(1030, "Out1", "Gain");
@@ -113,6 +114,11 @@ namespace Quanovex.Tests
             Reg(950, "Out0", "Gain");
             App.Ui(() => Press(ch0, "_muteRect"));
             Reg(1, "Out1", "Mute");
+            // MAIN and SUB end where their painted scales end: -40 and 0 dB.
+            App.Ui(() => Type(Ctl<TextBoxEx>(main, "edt"), "-50"));
+            Reg(600, "All Chn", "Gain");
+            App.Ui(() => Type(Ctl<TextBoxEx>(sub, "edt"), "-5"));
+            Assert.Equal(0f, App.Ui(() => sub.Value));
             App.Ui(() => main.Value = -12.5f);
             Reg(875, "All Chn", "Gain");
             Reread(() => { DataPool.GetGain("Out1").Value = DataPool.MainGain.Value = 0; DataPool.GetGain("Out1").Mute = false; });
@@ -165,8 +171,10 @@ namespace Quanovex.Tests
                 DataPool.Channel = "Out0";
                 FrmController.GetInstance().SetLink(0, true);
                 Click(Ctl<CheckBox>(frm, "btn_fc"));
-                Type(Ctl<TextBoxEx>(frm, "fc6"), "70");
+                Type(Ctl<TextBoxEx>(frm, "fc6"), "22000");
             });
+            Reg(22000, "PEQ Out0", "Band6", "Fc");
+            App.Ui(() => Type(Ctl<TextBoxEx>(frm, "fc6"), "70"));
             Reg(70, "PEQ Out0", "Band6", "Fc");
             Reg(70, "PEQ Out1", "Band6", "Fc");
             App.Ui(() =>

@@ -1,5 +1,6 @@
 using System;
 using System.Drawing;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using Quanovex.Controller;
@@ -96,11 +97,15 @@ namespace Quanovex.Tests
             Device("AType3", null, null, 1);
             App.Ui(() => On(Find(box, "btn_test1"), "OnClick", EventArgs.Empty));
             Device("Status3", null, null, 1);
-            // Link, copying right to left: CH4's PEQ goes to CH3, and FrmEQ edits both from now on.
+            // Link, copying right to left: CH4's crossover and PEQ go to CH3, shown at once as CH3 is the current channel,
+            // and FrmEQ edits both from now on.
+            App.Ui(() => On(Find(box, "btn_ch0"), "OnClick", EventArgs.Empty));
             DataPool.GetPeqList("Out3")[0].Gain = 6;
+            DataPool.GetHpfList("Out3").Fc = 1000;
             Assert.True(App.Answer<FrmLink>(f => { ((RadioButton)Find(f, "rb_RtoL")).Checked = true; ((Button)Find(f, "btn_Ok")).PerformClick(); },
                 () => On(box, "OnMouseDown", At(Rect(box, "_linkRect")))) > 0);
             Device("PEQ Out2", "Band0", "Gain", 1060);
+            Assert.Equal(new object[] { 6f, 1000 }, App.Ui(() => new object[] { ((Widgets.Controls.TextBoxEx)Find(Panel("FrmEQ"), "gain0")).Value, ((FilterBoxer)Find(Panel("FrmFilter"), "fc_hp")).Value }));
             Assert.True(box.IsLink && ((bool[])typeof(Views.FrmEQ).GetField("_isLink", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(Panel("FrmEQ")))[1]);
 
             Reread();
@@ -110,6 +115,11 @@ namespace Quanovex.Tests
             Assert.Equal("Rear R Mid", App.Ui(() => Find(box, "btn_out0").Text));
             Assert.Equal(App.Ui(() => Find(box, "btn_in1").ContextMenuStrip.Items["L1"].Text), App.Ui(() => Find(box, "btn_in1").Text));
             Assert.True(App.Ui(() => ((CheckBox)Find(box, "btn_test1")).Checked));
+            // Every placement label fits its button on one line (CH5/CH6 start at Rear L/R Full Range).
+            var outs = App.Ui(() => new[] { "io_0_1", "io_2_3", "io_4_5", "io_6_7" }.SelectMany(n => new[] { "btn_out0", "btn_out1" }.Select(b => Find(Find(io, n), b)))
+                .Select(b => Tuple.Create(b.Text, TextRenderer.MeasureText(b.Text, b.Font).Width, b.Width)).ToList());
+            Assert.Contains(outs, o => o.Item1.EndsWith("Full Range"));
+            Assert.All(outs, o => Assert.True(o.Item2 <= o.Item3, o.Item1));
             App.Ui(() => On(Find(io, "btn_main"), "OnClick", EventArgs.Empty));
             Device("Select", null, null, 0);
         }
@@ -132,13 +142,18 @@ namespace Quanovex.Tests
             var hp = (FilterBoxer)App.Ui(() => Find(flt, "fc_hp"));
             var slope = (FilterBoxer)App.Ui(() => Find(flt, "slope_hp"));
             App.Ui(() => On(Find(io, "btn_main"), "OnClick", EventArgs.Empty));
-            App.Ui(() => On(Find(flt, "btn_4ch"), "OnClick", EventArgs.Empty));
-            Device("MType4", null, null, 3);
-            Device("MType7", null, null, 9);
             App.Ui(() => On(Find(Find(io, "io_4_5"), "btn_ch1"), "OnClick", EventArgs.Empty));
             Assert.Equal("Out5", DataPool.Channel);
             App.Ui(() => On(Find(flt, "btn_hp"), "OnClick", EventArgs.Empty));
             Device("HPF", "Out5", "Type", 1);
+            // A layout button leaves the lit crossover kind lit.
+            foreach (string layout in new[] { "btn_6ch", "btn_4ch" })
+            {
+                App.Ui(() => On(Find(flt, layout), "OnClick", EventArgs.Empty));
+                Assert.Equal(new[] { false, true, false, false }, App.Ui(() => new[] { "btn_off", "btn_hp", "btn_bp", "btn_lp" }.Select(n => ((CheckBox)Find(flt, n)).Checked).ToArray()));
+            }
+            Device("MType4", null, null, 3);
+            Device("MType7", null, null, 9);
             // Bessel, then 24 dB/oct: its second step.
             App.Ui(() => On(flt, "OnMouseDown", At(Rect(flt, "_blRect"))));
             App.Ui(() => Type(slope, "24"));

@@ -898,10 +898,11 @@ namespace Quanovex.Views
                             (c as Widgets.BaseWidgets.BCheckBox).Checked = !ckb.Checked;
                         }
                     FrmController.GetInstance().SwitchInputType(this._data);
+                    return;
                 }
             }
-            // Unchecks every other control of the same type on the form. Layout buttons sit inside
-            // pnl_ch, not on the form, so they are not affected here.
+            // Unchecks every other control of the same type on the form: the kind buttons (OFF,
+            // HP, BP, LP). A layout button has returned above and leaves them as they are.
             foreach (Control c in this.Controls)
             {
                 if ((c is T) && (!c.Equals(s)) && (s is Widgets.BaseWidgets.BCheckBox))

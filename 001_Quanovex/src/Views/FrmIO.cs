@@ -471,6 +471,8 @@ namespace Quanovex.Views
                     HLPFraming(otherkey, "LPF", DB.DataPool.GetLpfList(otherkey));
                     Helpers.ParamsHelper.LRCopyPEQ(key, otherkey);
                     PEQFraming(otherkey, DB.DataPool.GetPeqList(otherkey));
+                    Controller.FrmController.GetInstance().RefreshForms("FrmFilter");
+                    Controller.FrmController.GetInstance().RefreshForms("FrmEQ");
                 }
             }
             else

@@ -230,7 +230,8 @@ namespace Quanovex.Views.Controls
 
         /// <summary>
         /// Rows of channel button, placement, input and TEST under the title, the link square at
-        /// the right between the rows.
+        /// the right between the rows. The placement takes the widest share, so that its longest
+        /// text ("Front R Full Range") stays on one line.
         /// </summary>
         protected override void OnSizeChanged(EventArgs e)
         {
@@ -242,13 +243,13 @@ namespace Quanovex.Views.Controls
             for (int r = 0; r < 2; r++)
             {
                 int y = (int)(h * (0.22f + r * 0.4f));
-                _chs[r].Bounds = new Rectangle(2, y, (int)(w * 0.15f), rh);
-                _outs[r].Bounds = new Rectangle((int)(w * 0.18f), y, (int)(w * 0.34f), rh);
-                _ins[r].Bounds = new Rectangle((int)(w * 0.54f), y, (int)(w * 0.16f), rh);
-                _tests[r].Bounds = new Rectangle((int)(w * 0.72f), y, (int)(w * 0.15f), rh);
+                _chs[r].Bounds = new Rectangle(2, y, (int)(w * 0.125f), rh);
+                _outs[r].Bounds = new Rectangle((int)(w * 0.14f), y, (int)(w * 0.49f), rh);
+                _ins[r].Bounds = new Rectangle((int)(w * 0.635f), y, (int)(w * 0.135f), rh);
+                _tests[r].Bounds = new Rectangle((int)(w * 0.775f), y, (int)(w * 0.14f), rh);
             }
-            int size = (int)(w * 0.07f);
-            _linkRect = new Rectangle((int)(w * 0.9f), (int)(h * 0.6f) - size / 2, size, size);
+            int size = (int)(w * 0.055f);
+            _linkRect = new Rectangle((int)(w * 0.93f), (int)(h * 0.6f) - size / 2, size, size);
             Invalidate(false);
         }
         #endregion
