@@ -25,7 +25,7 @@ namespace WidgetsExample
             var list = new ListBoxEx { Location = new Point(1340, 180), Size = new Size(240, 40), Items = new[] { "Butterworth", "Bessel", "Linkwitz" } };
             var regulator = new DelayRegulator { Location = new Point(1340, 240), ChannelName = "Out1" };
             var line = new BLine { Location = new Point(1040, 580), Size = new Size(540, 4), LineColor = Color.Gray };
-            delayer.CreateDelayMatrix(2, 4, false, "Adv");
+            delayer.CreateDelayMatrix(0, 4, false, "Adv");
             form.Controls.AddRange(new Control[] { eq, delayer, box, volume, bar, list, regulator, line });
             form.Shown += (s, e) =>
             {
