@@ -70,7 +70,8 @@ namespace Quanovex.Communication
         {
             // Frames queued before the thread starts are discarded.
             if (DevFrameQueue != null && DevFrameQueue.Count > 0)
-                DevFrameQueue.Clear();
+                lock (DevFrameQueue)
+                    DevFrameQueue.Clear();
 
             if (sendThrd == null || !sendThrd.IsAlive)
                 sendThrd = new Thread(DataSend);
@@ -92,7 +93,8 @@ namespace Quanovex.Communication
                 sendThrd = null;
             }
             if (DevFrameQueue != null && DevFrameQueue.Count > 0)
-                DevFrameQueue.Clear();
+                lock (DevFrameQueue)
+                    DevFrameQueue.Clear();
         }
         /// <summary>
         /// suspend thread flag
@@ -121,24 +123,27 @@ namespace Quanovex.Communication
 
         #region -- queue mangement -- 
         /// <summary>
-        /// The queue has no lock, but the sender thread dequeues from it at the same time.
+        /// The queue is locked because the sender thread dequeues from it at the same time.
         /// </summary>
         public static void AddDataFrame(DataFrame dataFrame)
         {
             if (dataFrame != null)
-                DevFrameQueue.Enqueue(dataFrame);
+                lock (DevFrameQueue)
+                    DevFrameQueue.Enqueue(dataFrame);
         }
         public static void AddDataFrame(List<DataFrame> dataFrame)
         {
             foreach (DataFrame item in dataFrame)
             {
-                DevFrameQueue.Enqueue(item);
+                lock (DevFrameQueue)
+                    DevFrameQueue.Enqueue(item);
             }
         }
         public static void ClearFrameQueue()
         {
             if (DevFrameQueue != null && DevFrameQueue.Count > 0)
-                DevFrameQueue.Clear();
+                lock (DevFrameQueue)
+                    DevFrameQueue.Clear();
         }
         #endregion
 
@@ -180,7 +185,9 @@ namespace Quanovex.Communication
 
                 if (DevFrameQueue.Count > 0)
                 {
-                    DataFrame frame = DevFrameQueue.Dequeue();
+                    DataFrame frame;
+                    lock (DevFrameQueue)
+                        frame = DevFrameQueue.Count > 0 ? DevFrameQueue.Dequeue() : null;
                     if (frame == null)
                     {
                         Thread.Sleep(100);
@@ -266,9 +273,9 @@ namespace Quanovex.Communication
                 // the whole frame is _len + 3 bytes.
                 _len = Convert.ToUInt16(data[iTemp + 2]);
                 size = _len + 3;
-                // This compares against the full report length, not the bytes left after iTemp, so
-                // a frame starting late can still be marked complete.
-                if (size > data.Length)
+                // This compares against the bytes left after iTemp, so a frame starting late is
+                // only marked complete when it fits in the report.
+                if (size > data.Length - iTemp)
                     size = data.Length - iTemp;
                 else
                     _isComplete = true;
