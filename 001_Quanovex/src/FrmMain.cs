@@ -620,6 +620,11 @@ namespace Quanovex
                 }
             }
 
+            if (idx > 0 && idx < 10)
+            {
+                FrameSend(true, false);
+            }
+
             foreach (ushort id in list)
             {
                 _map.Remove(id);
