@@ -94,7 +94,7 @@ namespace Quanovex.Helpers
         /// <returns>CRC16校验结果</returns>
         public static bool CheckCRC16(byte[] srcData, byte[] desData)
         {
-            byte[] BCRC16 = GetCRC(srcData);
+            byte[] BCRC16 = GetCRC16(srcData);
             if (ByteToHexStr(BCRC16, 2) == ByteToHexStr(desData, desData.Length))
             {
                 return true;
