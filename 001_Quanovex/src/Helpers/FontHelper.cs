@@ -12,7 +12,9 @@ namespace Quanovex.Helpers
     public class FontHelper
     {
         static FontFamily cnFont;
+        static bool cnFontLoaded;
         static FontFamily enFont;
+        static bool enFontLoaded;
         /// <summary>
         /// 获得字体
         /// </summary>
@@ -22,14 +24,20 @@ namespace Quanovex.Helpers
         {
             if(isChinese)
             {
-                if (cnFont == null)
+                if (cnFont == null && !cnFontLoaded)
+                {
                     cnFont = GetFonts(true);
+                    cnFontLoaded = true;
+                }
                 return cnFont;
             }
             else
             {
-                if (enFont == null)
+                if (enFont == null && !enFontLoaded)
+                {
                     enFont = GetFonts(false);
+                    enFontLoaded = true;
+                }
                 return enFont;
             }
         }
