@@ -121,7 +121,7 @@ namespace Quanovex.Views.Controls
         public int Space
         {
             get { return _space; }
-            set { _space = value; this.Invalidate(false); }
+            set { _space = value; InitButtonRect(); }
         }
 
         /// <summary>
