@@ -249,7 +249,7 @@ namespace Quanovex.Views.Controls
                                     {
                                         if (c is BTrackBarEx)
                                         {
-                                            (c as BTrackBarEx).Value = (int)((Math.Log10(_fc) - _minLog) / _delta);
+                                            (c as BTrackBarEx).Value = (int)Math.Round((Math.Log10(_fc) - _minLog) / _delta);
                                         }
                                     }
                                 }
@@ -274,7 +274,7 @@ namespace Quanovex.Views.Controls
                                     {
                                         if (c is BTrackBarEx)
                                         {
-                                            (c as BTrackBarEx).Value = (int)(_gain * 10);
+                                            (c as BTrackBarEx).Value = (int)Math.Round(_gain * 10);
                                         }
                                     }
                                 }
@@ -298,7 +298,7 @@ namespace Quanovex.Views.Controls
                                     {
                                         if (c is BTrackBarEx)
                                         {
-                                            (c as BTrackBarEx).Value = (int)(_q * 100);
+                                            (c as BTrackBarEx).Value = (int)Math.Round(_q * 100);
                                         }
                                     }
                                 }
@@ -851,9 +851,9 @@ namespace Quanovex.Views.Controls
             }
             else
             {
-                // "0.".PadRight(3, '0') is "0.0", so Q is rounded to one decimal here. Slider
-                // value 27 becomes 0.27, which formats as "0.3", so the box receives 0.3.
-                string qFormat = "0.".PadRight(3, '0');
+                // "0.".PadRight(4, '0') is "0.00", so Q is rounded to two decimals here. Slider
+                // value 27 becomes 0.27, which formats as "0.27", so the box receives 0.27.
+                string qFormat = "0.".PadRight(4, '0');
                 res = float.Parse((bar.Value / 100.0f).ToString(qFormat));
                 _q = res;
                 textBox = panel.Controls["q" + _idx] as TextBoxEx;
@@ -876,9 +876,9 @@ namespace Quanovex.Views.Controls
         private int CalculateFc(int pos)
         {
             // This inverts the slider mapping. Position 1227 gives 10^(1227 * 0.0013837 + 1.30103)
-            // ≈ 10^2.99881 ≈ 997 Hz after the int cast, so a round trip through the slider can
-            // lose a few hertz.
-            int v = (int)System.Math.Pow(10, (pos * _delta + _minLog));
+            // ≈ 10^2.99881 ≈ 997 Hz after rounding. The box-to-slider conversion also rounds, so
+            // a round trip through the slider settles instead of stepping lower.
+            int v = (int)System.Math.Round(System.Math.Pow(10, (pos * _delta + _minLog)));
             // The result is clamped to 20..22000 Hz, so positions outside the scale still produce
             // a frequency in range.
             if (v < 20)
