@@ -121,7 +121,7 @@ namespace Quanovex.Views.Controls
 
             if (e.Button == MouseButtons.Left)
             {
-                if (_linkRect.Contains(e.Location))
+                if (_isLinkVisible && _linkRect.Contains(e.Location))
                 {
                     this._isLink = !this._isLink;
                     if (LinkClicked != null)
@@ -148,7 +148,7 @@ namespace Quanovex.Views.Controls
         {
             base.OnMouseMove(e);
 
-            if (_linkRect.Contains(e.Location))
+            if (_isLinkVisible && _linkRect.Contains(e.Location))
             {
                 Cursor = Cursors.Hand;
                 return;
@@ -287,7 +287,7 @@ namespace Quanovex.Views.Controls
             }
         }
         private int _places = 1;
-        [DefaultValue(0)]
+        [DefaultValue(1)]
         [Description("指定显示的小数位")]
         [Category("附加属性")]
         public virtual int Places
@@ -479,7 +479,7 @@ namespace Quanovex.Views.Controls
         private void TextBox_ValueChanged(object sender, EventArgs e)
         {
             _value = this.edt.Value;
-            tbar.Value = (int)(_value * 100);
+            tbar.Value = (int)Math.Round(_value * 100);
             BtnCh_Clicked(sender, e);
             if (ValueChanged != null)
                 ValueChanged(this, e);
