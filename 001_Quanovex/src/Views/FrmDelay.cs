@@ -332,9 +332,9 @@ namespace Quanovex.Views {
                         DataFraming(StringHelper.Ch2Out(b.Tag.ToString()), tm.HlpfType, null, v);
                         FrameSend(true, false);
                         if(tm.HlpfType.Equals("Allpass Phase")) {
-                            if(tm.EqIndex == 0 || tm.EqIndex == 180) {
+                            if(b.Phase == 0 || b.Phase == 180) {
                                 v = 0;
-                                if(tm.EqIndex == 0) {
+                                if(b.Phase == 0) {
                                     v = 0;
                                 } else {
                                     v = 1;
