@@ -281,8 +281,9 @@ namespace Quanovex.Views
                 _currIOBox.SetOutModeText(otherchn, outtext);
                 OutModeFraming(otherchn, Helpers.OutPutHelper.GetOutName(otherchn), DB.DataPool.GetHpfList(otherchn), DB.DataPool.GetLpfList(otherchn));
 
-                // The partner stores the same OMode instance built from the clicked channel, not
-                // one built from its own output name.
+                // The partner stores an OMode built from its own output name.
+                mode = new DB.Model.OMode();
+                mode.SetOutMode(Helpers.OutPutHelper.GetOutName(otherchn));
                 if(DB.DataPool.Select == 0)
                 {
                     DB.DataPool.SetMainOutputMode(otherchn, mode);
