@@ -315,7 +315,7 @@ namespace Quanovex.Views.PopupViews
                                              }));
             }
 
-            if(_isReadName)
+            else if(_isReadName)
             {
                 Invoke(new MethodInvoker(()=>
                                              {
