@@ -123,18 +123,21 @@ namespace Quanovex.Views.PopupViews
 
         private void btnCancel_Click(object sender, EventArgs e)
         {
+            this.tm.Enabled = false;
             base.DialogResult = DialogResult.Cancel;
             base.Close();
         }
 
         private void btnNo_Click(object sender, EventArgs e)
         {
+            this.tm.Enabled = false;
             base.DialogResult = DialogResult.No;
             base.Close();
         }
 
         private void btnYes_Click(object sender, EventArgs e)
         {
+            this.tm.Enabled = false;
             base.DialogResult = DialogResult.Yes;
             base.Close();
         }
@@ -144,6 +147,10 @@ namespace Quanovex.Views.PopupViews
             if (disposing && (this.components != null))
             {
                 this.components.Dispose();
+            }
+            if (disposing && (this.tm != null))
+            {
+                this.tm.Dispose();
             }
             base.Dispose(disposing);
         }
