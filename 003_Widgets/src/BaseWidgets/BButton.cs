@@ -203,7 +203,7 @@ namespace Widgets.BaseWidgets
         /// <summary>
         /// 是否显示水晶样式
         /// </summary>
-        [DefaultValue(true)]
+        [DefaultValue(false)]
         [Description("是否显示水晶样式")]
         [Category("附加属性")]
         public bool ShowGlass
@@ -452,6 +452,7 @@ namespace Widgets.BaseWidgets
                         break;
                 }
                 gp.DrawImage(image, destRect, 0, 0, image.Width, image.Height, GraphicsUnit.Pixel);
+                image.Dispose();
             }
 
             // Text goes into the cached textRect, which keeps it clear of the image area worked
