@@ -11,7 +11,7 @@ namespace Widgets.BaseWidgets
 {
     /// <summary>
     /// Check box painted entirely by this control when ShowNice is true. When ShowNice is false,
-    /// OnPaint returns before drawing anything and the base painting is not called either.
+    /// OnPaint hands the drawing to the base painting.
     /// </summary>
     [DefaultEvent("CheckedChanged")]
     [DefaultProperty("Checked")]
@@ -179,7 +179,7 @@ namespace Widgets.BaseWidgets
             }
         }
 
-        [DefaultValue(true), Description("是否显示水晶样式"), Category("附加属性")]
+        [DefaultValue(false), Description("是否显示水晶样式"), Category("附加属性")]
         public bool ShowGlass
         {
             get { return this._showGlass; }
@@ -276,8 +276,8 @@ namespace Widgets.BaseWidgets
         }
 
         /// <summary>
-        /// imageRect is computed only in OnSizeChanged through CalculateRect and stays
-        /// Rectangle.Empty until then. textRect is overwritten in OnPaint before every use.
+        /// imageRect is computed through CalculateRect in OnSizeChanged and again in OnPaint.
+        /// textRect is overwritten in OnPaint before every use.
         /// </summary>
         Rectangle imageRect;
         Rectangle textRect;
@@ -318,12 +318,17 @@ namespace Widgets.BaseWidgets
             Graphics g = e.Graphics;
 
             if (!this._showNice)
+            {
+                base.OnPaint(e);
                 return;
+            }
 
-            // The background is painted explicitly because base.OnPaint is never called.
+            // The background is painted explicitly because base.OnPaint is not called here.
             base.OnPaintBackground(e);
             g.SmoothingMode = SmoothingMode.AntiAlias;
+            CalculateRect(out imageRect, out textRect);
             Color bgColor, startColor;
+            Image stateImage = null;
             // Rebuilding the font from the stored family at its current size keeps the family
             // chosen by SetFontFamily even after Font is replaced; an unchanged font is not set
             // again, as setting it repaints under Mono.
@@ -342,7 +347,7 @@ namespace Widgets.BaseWidgets
             {
                 if (this._disableImage != null)
                 {
-                    g.DrawImage(this._disableImage, this.imageRect);
+                    stateImage = this._disableImage;
                 }
                 bgColor = SystemColors.ControlDark;
                 startColor = SystemColors.ControlDark;
@@ -362,7 +367,7 @@ namespace Widgets.BaseWidgets
                         {
                             if (this._checkImage != null)
                             {
-                                g.DrawImage(this._checkImage, this.imageRect);
+                                stateImage = this._checkImage;
                             }
                             if (this._isFlat)
                             {
@@ -377,7 +382,7 @@ namespace Widgets.BaseWidgets
                         {
                             if (this._uncheckImage != null)
                             {
-                                g.DrawImage(this._uncheckImage, this.imageRect);
+                                stateImage = this._uncheckImage;
                             }
                             if (this._isFlat)
                             {
@@ -395,14 +400,14 @@ namespace Widgets.BaseWidgets
                         {
                             if (this._checkHoverImage != null)
                             {
-                                g.DrawImage(this._checkHoverImage, this.imageRect);
+                                stateImage = this._checkHoverImage;
                             }
                         }
                         else
                         {
                             if (this._uncheckHoverImage != null)
                             {
-                                g.DrawImage(this._uncheckHoverImage, this.imageRect);
+                                stateImage = this._uncheckHoverImage;
                             }
                         }
                         if (this._isFlat)
@@ -424,22 +429,22 @@ namespace Widgets.BaseWidgets
                         break;
                 }
                 // Indeterminate overrides the colours chosen above with BaseColor. Its image is
-                // drawn over any image the switch already drew: the check image while pressed or
-                // hovered, the uncheck image otherwise.
+                // used instead of any image the switch already chose: the check image while pressed
+                // or hovered, the uncheck image otherwise.
                 if (this.CheckState == CheckState.Indeterminate)
                 {
                     if (this.MouseState == EMouseState.Down || this.MouseState == EMouseState.Move)
                     {
                         if (this._checkImage != null)
                         {
-                            g.DrawImage(this._checkImage, this.imageRect);
+                            stateImage = this._checkImage;
                         }
                     }
                     else
                     {
                         if (this._uncheckImage != null)
                         {
-                            g.DrawImage(this._uncheckImage, this.imageRect);
+                            stateImage = this._uncheckImage;
                         }
                     }
                     bgColor = this._baseColor;
@@ -480,6 +485,10 @@ namespace Widgets.BaseWidgets
             {
                 RenderHelper.RenderBackgroundInternal(g, this.ClientRectangle, bgColor, startColor, insideColor, this._roundStyle, this.Radius, this._showBorder, this._showGlass, this._linGrMode);
             }
+            if (stateImage != null)
+            {
+                g.DrawImage(stateImage, this.imageRect);
+            }
 
             // Text always uses the whole client area, replacing the textRect from CalculateRect.
             // TextImageRelation therefore only affects where imageRect goes.
@@ -492,8 +501,8 @@ namespace Widgets.BaseWidgets
 
         /// <summary>
         /// Lays out a square image of ImageWidth with 2-pixel margins according to
-        /// TextImageRelation. With no Image, the text gets the client area and imageRect stays
-        /// Empty. For example, ImageBeforeText at 100x24 with ImageWidth 18 gives image (2, 3, 18,
+        /// TextImageRelation. With no Image and no state image, the text gets the client area and
+        /// imageRect stays Empty. For example, ImageBeforeText at 100x24 with ImageWidth 18 gives image (2, 3, 18,
         /// 18) and text (22, 0, 76, 24).
         /// </summary>
         void CalculateRect(out Rectangle imageRect, out Rectangle textRect)
@@ -501,7 +510,7 @@ namespace Widgets.BaseWidgets
             imageRect = Rectangle.Empty;
             textRect = Rectangle.Empty;
 
-            if (this.Image == null)
+            if (this.Image == null && this._checkImage == null && this._checkHoverImage == null && this._uncheckImage == null && this._uncheckHoverImage == null && this._disableImage == null)
             {
                 textRect = ClientRectangle;
                 return;
