@@ -194,12 +194,13 @@ namespace Widgets.BaseWidgets
             // For example, a height of 90 gives a Width x 60 area. The result replaces
             // LargeTextFont, and changing ConnectText later does not refit it until the next
             // resize.
-            Graphics g = this.CreateGraphics();
+            using (Graphics g = this.CreateGraphics())
+            {
+                Size size = new Size(Width, (int)(Height / 3f * 2f));
+                Rectangle rec = new Rectangle(new Point(0, 0), size);
 
-            Size size = new Size(Width, (int)(Height / 3f * 2f));
-            Rectangle rec = new Rectangle(new Point(0, 0), size);
-
-            this._largeTextFont = FontZoomHelper.ZoomFontRectangleByWidth(g, rec, _text, this._largeTextFont);
+                this._largeTextFont = FontZoomHelper.ZoomFontRectangleByWidth(g, rec, _text, this._largeTextFont);
+            }
             this.Invalidate(false);
         }
         protected override void OnPaint(PaintEventArgs e)
