@@ -67,7 +67,7 @@ namespace Widgets.BaseWidgets
                 // Integer division puts the line at Height / 2. For example, a height of 10 draws
                 // at y 5.
                 e.Graphics.DrawLine(new Pen(_lineColor, _lineWith), new Point(0, this.Height / 2), new Point(this.Width, this.Height / 2));
-                e.Graphics.DrawLine(new Pen(gzColor, _lineWith), new Point(1, this.Height / 2 + 1), new Point(1, this.Height / 2 + 1));
+                e.Graphics.DrawLine(new Pen(gzColor, _lineWith), new Point(1, this.Height / 2 + 1), new Point(this.Width, this.Height / 2 + 1));
             }
             else
             {
