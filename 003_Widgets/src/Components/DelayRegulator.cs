@@ -422,6 +422,7 @@ namespace Widgets.Components
 
         protected override void OnSizeChanged(EventArgs e)
         {
+            base.OnSizeChanged(e);
             // A zero-sized control would give empty layout rectangles and font-zoom targets.
             if (this.Width < 1 || this.Height < 1)
                 return;
@@ -448,6 +449,7 @@ namespace Widgets.Components
             // edt_delay.Height.
             edt_delay.Size = size;
             edt_delay.Location = new Point((int)(this.Width * 0.3508f), trect.Bottom + (this.Height - trect.Bottom - edt_delay.Height) / 2);
+            g.Dispose();
             Invalidate(false);
         }
 
