@@ -344,8 +344,8 @@ namespace Widgets.Components
             int nextIndex = tagIndex;
             if (isAssending)
             {
-                // The target is looked up by the name "Out" plus the index, so the index and the
-                // control name must agree.
+                // The target is looked up by its Tag, which holds the index, so a renamed control
+                // is still found.
                 nextIndex = (tagIndex - 1) < 0 ? this._count - 1 : tagIndex - 1;
             }
             else
@@ -354,7 +354,14 @@ namespace Widgets.Components
             }
 
             delay.IsActive = false;
-            (this.Controls["Out" + nextIndex] as DelayRegulator).IsActive = true;
+            foreach (Control ctrl in this.Controls)
+            {
+                if (ctrl is DelayRegulator && ctrl.Tag != null && ctrl.Tag.Equals(nextIndex.ToString()))
+                {
+                    (ctrl as DelayRegulator).IsActive = true;
+                    break;
+                }
+            }
         }
 
         /// <summary>
@@ -380,6 +387,7 @@ namespace Widgets.Components
         /// </summary>
         protected override void OnSizeChanged(EventArgs e)
         {
+            base.OnSizeChanged(e);
             // A zero-sized control, such as a minimized one, would collapse every child to zero.
             if (this.Width < 1 || this.Height < 1) return;
             int btnWidth = (int)(this.Width * 0.12549f);
