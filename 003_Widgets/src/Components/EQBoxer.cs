@@ -103,7 +103,7 @@ namespace Widgets.Components
         {
             get { return _eqType; }
         }
-        [DefaultValue(0), Description("指定显示增益的小数位"), Category("附加属性")]
+        [DefaultValue(1), Description("指定显示增益的小数位"), Category("附加属性")]
         public virtual int Places
         {
             get { return _places; }
@@ -350,10 +350,14 @@ namespace Widgets.Components
             this.tBar.Location = new Point(x, y);
             // With no title the label area is not recomputed and the font is not refitted.
             if (string.IsNullOrEmpty(_title))
+            {
+                g.Dispose();
                 return;
+            }
             // The label fills the strip from the slider's bottom to the control's bottom.
             rect = new Rectangle(0, tBar.Bottom, this.Width, this.Height - tBar.Bottom);
             this.Font = FontZoomHelper.ZoomFontRectangleByHeight(g, rect, _title, this.Font);
+            g.Dispose();
             this.Invalidate(false);
         }
         // 绘制背景和频段名
