@@ -454,7 +454,7 @@ namespace Widgets.Components.Equalizer
             get { return _tickStep; }
             set
             {
-                if (value <= 0 || _tickStep > _decCount / 2)
+                if (value <= 0 || value > _decCount / 2)
                 {
                     return;
                 }
@@ -1141,6 +1141,7 @@ namespace Widgets.Components.Equalizer
         /// <param name="e"></param>
         protected override void OnSizeChanged(EventArgs e)
         {
+            base.OnSizeChanged(e);
             Graphics gp = CreateGraphics();
             // The margins are measured from sample label texts. Any value set through TableLeft,
             // TableTop or TableBottom is therefore replaced on every resize, while TableRight is
@@ -2280,6 +2281,13 @@ namespace Widgets.Components.Equalizer
             // Before the handle exists this does nothing. Property setters called that early only
             // store their value, and the first resize builds everything.
             if (!IsHandleCreated)
+            {
+                return;
+            }
+
+            // A table with no area (for example while the parent is minimized) is rebuilt on the
+            // next resize.
+            if (TableWidth < 1 || TableHeight < 1)
             {
                 return;
             }
