@@ -55,7 +55,7 @@ namespace Widgets.Components
         /// <summary>
         /// 步进值
         /// </summary>
-        [DefaultValue(0.01f)]
+        [DefaultValue(0.1f)]
         [Description("步进值")]
         [Category("附加属性")]
         public float Increment
@@ -73,7 +73,7 @@ namespace Widgets.Components
         /// <summary>
         /// 指定显示的小数位
         /// </summary>
-        [DefaultValue(0)]
+        [DefaultValue(1)]
         [Description("指定显示的小数位")]
         [Category("附加属性")]
         public virtual int Places
@@ -275,6 +275,7 @@ namespace Widgets.Components
                 this.bar.Size = new Size((int)(this.Width * 0.711538f), (int)(this.Height * 0.701438f));
                 this.bar.Location = new Point((this.Width - this.bar.Width) / 2, (int)(this.Height * 0.28417f));
                 FontZoomHelper.ZoomFontControls(g, this.lbl_title);
+                g.Dispose();
             }
         }
 
