@@ -130,13 +130,14 @@ namespace Widgets.Controls
         /// <param name="isEnabled">if set to <c>true</c> [is enabled].</param>
         public void SetEnabled(bool isEnabled)
         {
+            this.Enabled = isEnabled;
             if (!isEnabled)
             {
                 this.Image = _disableImage;
                 return;
             }
-            // Enabled is never changed here; only the picture is swapped. Any later mouse enter,
-            // leave or click replaces the disabled picture with a state picture.
+            // Enabled is changed along with the picture, so a disabled control receives no mouse
+            // enter, leave or click that would replace the disabled picture.
             this.Image = this._checked ? this._checkedImage : this._normalImage;
         }
 
@@ -462,6 +463,9 @@ namespace Widgets.Controls
             // Click handlers already read the new Checked value.
             this._checked = (!_checked);
             this.Image = this._checked ? this._checkedHoverImage : this._normalHoverImage;
+            Form form = this.FindForm();
+            if (form != null)
+                form.DialogResult = this.DialogResult;
             base.OnClick(e);
         }
 
@@ -613,6 +617,9 @@ namespace Widgets.Controls
             // Raises Click through the base handler, not this class's OnClick override. Checked is
             // not flipped and the picture is not swapped, so dialog code can trigger the button
             // without changing its toggle state.
+            Form form = this.FindForm();
+            if (form != null)
+                form.DialogResult = this.DialogResult;
             base.OnClick(System.EventArgs.Empty);
         }
 
