@@ -223,7 +223,7 @@ namespace Widgets.Controls
             }
         }
 
-        [DefaultValue(typeof(bool), "true")]
+        [DefaultValue(typeof(bool), "false")]
         [Description("菜单自动缩放"), Category("附加属性")]
         public bool ItemAutoSize
         {
@@ -238,7 +238,7 @@ namespace Widgets.Controls
             }
         }
 
-        [DefaultValue(typeof(bool), "true")]
+        [DefaultValue(typeof(bool), "false")]
         [Description("左边的空白按钮"), Category("附加属性")]
         public bool ShowImageMargin
         {
@@ -253,7 +253,7 @@ namespace Widgets.Controls
             }
         }
 
-        [DefaultValue(typeof(bool), "true")]
+        [DefaultValue(typeof(bool), "false")]
         [Description("左边的Check按钮"), Category("附加属性")]
         public bool ShowCheckMargin
         {
@@ -268,7 +268,7 @@ namespace Widgets.Controls
             }
         }
 
-        [DefaultValue(typeof(bool), "true")]
+        [DefaultValue(typeof(bool), "false")]
         [Description("左边的Check按钮"), Category("附加属性")]
         public bool ShowItemBorder
         {
