@@ -165,7 +165,7 @@ namespace Widgets.Controls
             }
         }
 
-        [DefaultValue(true), Description("是否只读"), Category("附加属性")]
+        [DefaultValue(false), Description("是否只读"), Category("附加属性")]
         public bool ReadOnly
         {
             get { return tb_txt.ReadOnly; }
@@ -559,6 +559,7 @@ namespace Widgets.Controls
             if (_showUpDown)
             {
                 float tempvalue = _value;
+                _cbtn = 0;
                 if (DownArrowButtonRect.Contains(e.Location))
                 {
                     _downSpinMouseState = EMouseState.Down;
