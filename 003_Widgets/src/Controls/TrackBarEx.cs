@@ -149,7 +149,7 @@ namespace Widgets.Controls
             set
             {
                 _ticksmallStep = value;
-                tBar.SmallChange = _ticksmallStep;
+                tBar.SmallChange = _ticksmallStep * 100;
                 pTick.Invalidate();
             }
         }
@@ -206,7 +206,7 @@ namespace Widgets.Controls
         [Category("附加属性")]
         public float Value
         {
-            get { return _value; }
+            get { return tBar.Value == Convert.ToInt32(_value * 100) ? _value : tBar.Value / 100f; }
             set 
             {
                 _value = value;
@@ -292,6 +292,7 @@ namespace Widgets.Controls
                 Graphics g = this.CreateGraphics();
                 // Shrinks the font until a label as wide as "+25" fits the label column.
                 this.Font =FontZoomHelper.ZoomFontRectangleByWidth(g,new Rectangle(0,0,(int)(pTick.Width*0.5),this.Height),"+25",this.Font);
+                g.Dispose();
                 this.Invalidate();
             }
         }
