@@ -185,6 +185,13 @@ namespace Quanovex.Tests
             });
             Reg(237, "PEQ Out1", "Band6", "Q");
             Reg(1060, "PEQ Out1", "Band3", "Gain");
+            // The Q slider's lowest step is Q 0.27, not 0.3.
+            App.Ui(() =>
+            {
+                Click(Ctl<CheckBox>(frm, "btn_q"));
+                Ctl<BTrackBarEx>(frm, "bar4").Value = 27;
+            });
+            Reg(27, "PEQ Out1", "Band4", "Q");
             App.Ui(() => Drag(eq, eq.EqItems[12].Rectangle, 0, -40));
             float g = DataPool.GetPeqList("Out0")[12].Gain;
             Assert.True(g > 0);

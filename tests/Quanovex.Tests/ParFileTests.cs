@@ -45,8 +45,15 @@ namespace Quanovex.Tests
             Assert.False(App.Field<bool>("_isLoad"));
             Open(path);
             Assert.True(App.WaitFor(() => Dsp.Mem[0x1003] == 0xff, 20000));
-            DataPool.SavePath = null;
             Assert.Equal(saved, Dsp.Mem[delay]);
+            // A file of fewer than ten registers is sent too.
+            map = (Dictionary<ushort, ushort>)ObjHelper.DeserializeBinary(File.ReadAllBytes(path));
+            File.WriteAllBytes(other, ObjHelper.SerializeObject(map.Where(p => p.Key < 3 || p.Key == delay).ToDictionary(p => p.Key, p => p.Key == delay ? (ushort)555 : p.Value)));
+            Dsp.Mem[0x1003] = 0;
+            Open(other);
+            Assert.True(App.WaitFor(() => Dsp.Mem[0x1003] == 0xff, 20000));
+            DataPool.SavePath = null;
+            Assert.Equal(555, Dsp.Mem[delay]);
         }
     }
 }
