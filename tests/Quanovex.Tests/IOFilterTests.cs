@@ -83,6 +83,8 @@ namespace Quanovex.Tests
             Device("Out Mode3", "Side.Spkr", null, 0x001);
             Device("Out Mode2", "Side.Spkr", null, 0x101);
             Device("HPF", "Out3", "Fc", 500);
+            // The Aux source keeps CH3's own side for a later switch back to it.
+            Assert.Equal(1, DataPool.AOutputMode["Out2"].Side);
             // Front L tweeter belongs to CH1: SetOutMenu disables it here, and a click on it shows M0012;
             // under Mono a popup here is now and then raised twice (seen in whole-suite runs).
             Assert.True(App.Message(DialogResult.OK, () =>
