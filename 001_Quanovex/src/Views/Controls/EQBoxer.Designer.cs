@@ -1203,9 +1203,9 @@ namespace Quanovex.Views.Controls {
             gain26.LargeIncrement = 0.1F;
             gain26.Location = new System.Drawing.Point(4, 46);
             gain26.Margin = new System.Windows.Forms.Padding(12);
-            InitializeComponentPart2();
-            InitializeComponentPart3();
-            InitializeComponentPart4();
+            InitializeBands17To26();
+            InitializeBands6To17();
+            InitializeBands0To6();
         }
 
         #endregion

@@ -5,7 +5,7 @@ namespace Quanovex.Views.Controls
     /// </summary>
     partial class EQBoxer
     {
-        private void InitializeComponentPart4()
+        private void InitializeBands0To6()
         {
             this.bar6.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(73)))), ((int)(((byte)(74)))), ((int)(((byte)(73)))));
             this.bar6.EnableImage = null;

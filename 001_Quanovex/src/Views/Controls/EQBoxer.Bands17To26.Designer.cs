@@ -4,7 +4,7 @@ namespace Quanovex.Views.Controls {
     
     
     public partial class EQBoxer : System.Windows.Forms.UserControl {
-        private void InitializeComponentPart2()
+        private void InitializeBands17To26()
         {
             
             // 

@@ -2,7 +2,7 @@ namespace Quanovex.Views.Controls
 {
     partial class EQBoxer
     {
-        private void InitializeComponentPart3()
+        private void InitializeBands6To17()
         {
             this.fc17.Font = new System.Drawing.Font("微软雅黑", 6.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134))); 
             this.fc17.ForeColor = System.Drawing.SystemColors.HighlightText;
