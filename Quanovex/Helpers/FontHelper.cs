@@ -156,11 +156,11 @@ namespace Quanovex.Helpers
         {
             string culturename = System.Threading.Thread.CurrentThread.CurrentCulture.Name;
             if (culturename == "zh-CN")
-                return 0;
+                return Common.Consts.LangConst.isCH;
             else if (culturename == "zh-TW")
-                return 1;
+                return Common.Consts.LangConst.isTH;
             else
-                return 2;
+                return Common.Consts.LangConst.isEN;
         }
     }
 }
