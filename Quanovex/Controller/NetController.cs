@@ -107,7 +107,7 @@ namespace Quanovex.Controller
             }
             List<ushort> addresses = new List<ushort>();
             List<ushort> datas = new List<ushort>();
-            addresses.Add((ushort) 0x1004);
+            addresses.Add(0x1004);
             datas.Add((ushort) no);
             FrameBuild.BuildFrame(datas, addresses, CMD.CP_CMD_REG_RAND_WR);
         }
@@ -120,7 +120,7 @@ namespace Quanovex.Controller
             }
             List<ushort> addresses = new List<ushort>();
             List<ushort> datas = new List<ushort>();
-            addresses.Add((ushort) 0x1005);
+            addresses.Add(0x1005);
             datas.Add((ushort) no);
             FrameBuild.BuildFrame(datas, addresses, CMD.CP_CMD_REG_RAND_WR);
         }
@@ -128,7 +128,7 @@ namespace Quanovex.Controller
         public void LoadStartupNo()
         {
             List<ushort> addresses = new List<ushort>();
-            addresses.Add((ushort) 0x1003);
+            addresses.Add(0x1003);
             FrameBuild.BuildFrame(null, addresses, CMD.CP_CMD_REG_RAND_RD);
         }
 
@@ -140,7 +140,7 @@ namespace Quanovex.Controller
             }
             List<ushort> addresses = new List<ushort>();
             List<ushort> datas = new List<ushort>();
-            addresses.Add((ushort) 0x1003);
+            addresses.Add(0x1003);
             datas.Add((ushort) no);
             FrameBuild.BuildFrame(datas, addresses, CMD.CP_CMD_REG_RAND_WR);
         }
@@ -156,7 +156,7 @@ namespace Quanovex.Controller
             }
             List<ushort> addresses = new List<ushort>();
             List<ushort> datas = new List<ushort>();
-            addresses.Add((ushort) 0x1005);
+            addresses.Add(0x1005);
             datas.Add((ushort) no);
             FrameBuild.BuildFrame(datas, addresses, CMD.CP_CMD_REG_RAND_WR);
         }
@@ -169,7 +169,7 @@ namespace Quanovex.Controller
             }
             List<ushort> addresses = new List<ushort>();
             List<ushort> datas = new List<ushort>();
-            addresses.Add((ushort) 0x1006);
+            addresses.Add(0x1006);
             datas.Add((ushort) no);
             FrameBuild.BuildFrame(datas, addresses, CMD.CP_CMD_REG_RAND_WR);
         }
@@ -182,8 +182,8 @@ namespace Quanovex.Controller
         {
             List<ushort> addresses = new List<ushort>();
             List<ushort> datas = new List<ushort>();
-            addresses.Add((ushort) 0x1000);
-            datas.Add((ushort) 1);
+            addresses.Add(0x1000);
+            datas.Add(1);
             FrameBuild.BuildFrame(datas, addresses, CMD.CP_CMD_REG_RAND_RD);
         }
 
@@ -837,7 +837,7 @@ namespace Quanovex.Controller
             if (pt.Register.Equals("Phase"))
             {
                 // Inverted mapping: a raw 0 stores 180, and any non-zero value stores 0.
-                gain.Phase = data == 0 ? 180 : (ushort) 0;
+                gain.Phase = data == 0 ? 180 : 0;
                 return;
             }
 

@@ -31,7 +31,7 @@ namespace Quanovex.Helpers
             j = 0;
             while (temp != 0)
             { //循环直至所有有效位处理完毕
-                c = temp % (UInt32)2;  //求模（求余数）
+                c = temp % 2;  //求模（求余数）
                 temp = temp / 2;    //求商
                 c = 1 - c;
 
@@ -72,7 +72,7 @@ namespace Quanovex.Helpers
 
             foreach (byte b in frame)
             {
-                l1 ^= (byte)b;
+                l1 ^= b;
                 for (int i = 0; i <= 7; i++)
                 {
                     byte temL1 = l1; byte temL0 = l0;

@@ -214,7 +214,7 @@ namespace Quanovex.Helpers
                 key = ParamsHelper.GetAddress(moduleName, name, "Fc");
                 map.Add(key, (ushort)hlpf.Fc);
                 key = ParamsHelper.GetAddress(moduleName, name, "Type");
-                map.Add(key, (ushort)hlpf.Type);
+                map.Add(key, hlpf.Type);
             }
         }
 
@@ -240,7 +240,7 @@ namespace Quanovex.Helpers
                     key = ParamsHelper.GetAddress(moduleName, "Band" + i, "Q");
                     map.Add(key, (ushort)(peqs[i].Q * 100));
                     key = ParamsHelper.GetAddress(moduleName, "Band" + i, "Bypass");
-                    map.Add(key, (ushort)(peqs[i].Bypass));
+                    map.Add(key, peqs[i].Bypass);
                 }
             }
         }

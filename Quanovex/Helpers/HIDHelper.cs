@@ -57,7 +57,7 @@ namespace Quanovex.Helpers
         {
             if (hidDevice != null) //回收资源
                 hidDevice.Dispose();
-            hidDevice = new UsbHidDevice((int)(vid < 1 ? USB_VID : vid), (int)(pid < 1 ? USB_PID : pid)); //创建实例
+            hidDevice = new UsbHidDevice(vid < 1 ? USB_VID : vid, pid < 1 ? USB_PID : pid); //创建实例
 
             //添加委派事件
             hidDevice.OnConnected += UsbHidOnConnected;

@@ -62,14 +62,14 @@ namespace Quanovex.Helpers
                     else if (control is BCheckBox) //复选框
                     {
                         BCheckBox cb = control as BCheckBox;
-                        ((Control)cb).Text = slang.Ctext;
+                        cb.Text = slang.Ctext;
                         if (family != null)
                         { cb.SetFontFamily(family); }
                     }
                     else if (control is RadioButtonEx) //单选按钮
                     {
                         RadioButtonEx rb = control as RadioButtonEx;
-                        ((Control)rb).Text = slang.Ctext;
+                        rb.Text = slang.Ctext;
                         if (family != null)
                         { rb.SetFontFamily(family); }
                     }

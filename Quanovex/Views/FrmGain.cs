@@ -233,11 +233,11 @@ namespace Quanovex.Views
                                     otherGain.Value += _increase; ;
                                     if (otherGain.Value >= other.MaxValue)
                                     {
-                                        otherGain.Value = (float)other.MaxValue;
+                                        otherGain.Value = other.MaxValue;
                                     }
                                     if (otherGain.Value <= other.MinValue)
                                     {
-                                        otherGain.Value = (float)other.MinValue;
+                                        otherGain.Value = other.MinValue;
                                     }
                                     other.Value = otherGain.Value;
                                 }

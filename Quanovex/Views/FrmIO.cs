@@ -65,8 +65,8 @@ namespace Quanovex.Views
             // The vertical gap leaves room for three rows of source buttons; with a height of 166
             // the buttons are 39 high and the gap is 12.
             int space = (hig - (s_hig * 3)) / 4;
-            btn_main.Location = new System.Drawing.Point(s_x, (int)(space * 2 + s_hig));
-            btn_aux.Location = new System.Drawing.Point(s_x, (int)(space * 3 + s_hig * 2));
+            btn_main.Location = new System.Drawing.Point(s_x, space * 2 + s_hig);
+            btn_aux.Location = new System.Drawing.Point(s_x, space * 3 + s_hig * 2);
             s_x = pnl_source.Width - s_wid - 1;
             btn_coax.Location = new System.Drawing.Point(s_x, btn_aux.Top);
             btn_spdif.Location = new System.Drawing.Point(s_x, btn_main.Top);
@@ -389,11 +389,11 @@ namespace Quanovex.Views
             // The out-mode frame is sent before the filter frames, so the device receives the
             // placement ahead of the cutoffs that SetHLPF derived from it.
             FrameSend(true, true);
-            DataFraming("HPF", chn, "Fc", (int)hpf.Fc);
-            DataFraming("HPF", chn, "Type", (int)hpf.Type);
+            DataFraming("HPF", chn, "Fc", hpf.Fc);
+            DataFraming("HPF", chn, "Type", hpf.Type);
             FrameSend(true, true);
-            DataFraming("LPF", chn, "Fc", (int)lpf.Fc);
-            DataFraming("LPF", chn, "Type", (int)lpf.Type);
+            DataFraming("LPF", chn, "Fc", lpf.Fc);
+            DataFraming("LPF", chn, "Type", lpf.Type);
             FrameSend(true, true);
         }
 
@@ -497,8 +497,8 @@ namespace Quanovex.Views
             {
                 return;
             }
-            DataFraming(hltype, channel, "Fc", (int)hlpf.Fc);
-            DataFraming(hltype, channel, "Type", (int)hlpf.Type);
+            DataFraming(hltype, channel, "Fc", hlpf.Fc);
+            DataFraming(hltype, channel, "Type", hlpf.Type);
             FrameSend(true, true);
         }
 
@@ -521,7 +521,7 @@ namespace Quanovex.Views
                 DataFraming("PEQ " + channel, ("Band" + i), "Gain", Convert.ToInt32(peq[i].Gain * 10 + 1000));
                 // Q is sent in hundredths, so 0.7 becomes 70.
                 DataFraming("PEQ " + channel, ("Band" + i), "Q", Convert.ToInt32(peq[i].Q * 100));
-                DataFraming("PEQ " + channel, ("Band" + i), "Bypass", (int)peq[i].Bypass);
+                DataFraming("PEQ " + channel, ("Band" + i), "Bypass", peq[i].Bypass);
                 // One frame is sent per band, after all four fields of that band are staged.
                 FrameSend(true,true);
             }
@@ -874,9 +874,9 @@ namespace Quanovex.Views
                                 o.Side = mode.Side;
                                 o.Speaker = mode.Speaker;
                                 o.HFc = mode.HFc;
-                                o.HType = (int)mode.HType;
+                                o.HType = mode.HType;
                                 o.LFc = mode.LFc;
-                                o.LType = (int)mode.LType;
+                                o.LType = mode.LType;
                                 iobox.OutText = text;
                                 // Bass outputs clear the box's output display after its text is
                                 // set.
@@ -1050,8 +1050,8 @@ namespace Quanovex.Views
                                 o.Speaker = mode.Speaker;
                                 o.HFc = mode.HFc;
                                 o.LFc = mode.LFc;
-                                o.HType = (int)mode.HType;
-                                o.LType = (int)mode.LType;
+                                o.HType = mode.HType;
+                                o.LType = mode.LType;
                             }
                             iobox.Channel = chn;//out1
                             o.Note = GetOutText(iobox, o.Site, o.Side, o.Speaker, false);

@@ -259,7 +259,7 @@ namespace Widgets.BaseWidgets
                     // The title width is capped so the title stays inside the 8-pixel side
                     // margins. Ellipsis trimming shortens longer titles.
                     if (titleSize.Width > Width - 16)
-                        titleSize.Width = (float)(Width - 16);
+                        titleSize.Width = Width - 16;
                     // The title text and its rule are drawn at alpha 100 over TitleForeColor.
                     brush = new SolidBrush(Color.FromArgb(100, _titleForeColor));
                     RectangleF titleRect = new RectangleF((Width - titleSize.Width) / 2f, 8, titleSize.Width, titleSize.Height);

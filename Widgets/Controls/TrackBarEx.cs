@@ -368,7 +368,7 @@ namespace Widgets.Controls
             // Pixel spacing between major ticks. For a height of 120, 120 * 600 / 6600 is about
             // 10.9.
             tickPace = drawRect.Height * tickFrequency / (maximum - minimum);
-            smallTickPace = tickPace * ((float)(smallTickFrequency) / (float)(tickFrequency));
+            smallTickPace = tickPace * (smallTickFrequency / (float)(tickFrequency));
             for (int i = 0; i <= tickQuantity; i++)
             {
                 float lineX = drawRect.Left ;

@@ -715,8 +715,8 @@ namespace Quanovex.Views.Controls
                             if (_barType == EQType.Fc)
                             {
 
-                                bar.Maximum = (int)2200;
-                                bar.Minimum = (int)2;
+                                bar.Maximum = 2200;
+                                bar.Minimum = 2;
                                 bar.LargeChange = 20;
                                 bar.SmallChange = 1;
                                 // The slider spans 2..2200, which gives 2198 steps between

@@ -891,7 +891,7 @@ namespace Quanovex.Views.Controls
 				}
 				// A fresh menu is built on every press, replacing any earlier or SetMenu one.
 				_menu = new ContextMenuStripEx();
-				((ToolStrip)_menu).Font = Font;
+				_menu.Font = Font;
 				_menu.ItemRadiusStyle = _itemroundStyle;
 				_menu.RadiusStyle = _menuroundStyle;
 				_menu.TitleRadiusStyle = _titleroundStyle;
@@ -901,16 +901,16 @@ namespace Quanovex.Views.Controls
 				_menu.TitleColor = ForeColor;
 				_menu.Fore = ForeColor;
 				_menu.ItemBorder = _itemBorderColor;
-				((ToolStrip)_menu).BackColor = _menuBackColor;
+				_menu.BackColor = _menuBackColor;
 				_menu.DropDownImageSeparator = _dropDownSeparatorColor;
 				_menu.ItemSplitter = _itemSplitterColor;
-				((ToolStripDropDownMenu)_menu).ShowImageMargin = _showImageMargin;
-				((ToolStripDropDownMenu)_menu).ShowCheckMargin = _showCheckMargin;
+				_menu.ShowImageMargin = _showImageMargin;
+				_menu.ShowCheckMargin = _showCheckMargin;
 				_menu.CheckImage = _checkImg;
 				// This later assignment is the one that takes effect, so the popup always has
 				// rounded bottom corners only, matching its place under the control.
 				_menu.RadiusStyle = RoundStyle.Bottom;
-				((Control)_menu).Width = base.Width + 1;
+				_menu.Width = base.Width + 1;
 				// Each item is three text lines tall, and the menu grows by that much per item.
 				// With a 16 px line, items are 48 px and five items add 240 px.
 				int num = (int)CreateGraphics().MeasureString("a", Font).Height;
@@ -924,7 +924,7 @@ namespace Quanovex.Views.Controls
 						item.Font = Font;
 						item.TextAlign = _itemTextAlign;
 						item.AutoSize = _itemAutoSize;
-						item.Width = ((Control)_menu).Width - 1;
+						item.Width = _menu.Width - 1;
 						item.Height = num * 3;
 						// Every item whose text equals the shown text gets checked, so duplicates
 						// are all checked.
@@ -933,14 +933,14 @@ namespace Quanovex.Views.Controls
 							item.Checked = true;
 						}
 						item.Click += Item_Click;
-						((Control)_menu).Height += item.Height;
-						((ToolStrip)_menu).Items.Add(item);
+						_menu.Height += item.Height;
+						_menu.Items.Add(item);
 					}
 				}
 			}
 			if (_menu != null)
 			{
-				((ToolStripDropDown)_menu).Show(this, new Point(0, base.Height + 2));
+				_menu.Show(this, new Point(0, base.Height + 2));
 			}
 		}
 

@@ -80,7 +80,7 @@ namespace Quanovex.Views.PopupViews
                 return;
             }
             DataFraming(hltype, chn, "Fc", hlpf.Fc);
-            DataFraming(hltype, chn, "Type", (int)hlpf.Type);
+            DataFraming(hltype, chn, "Type", hlpf.Type);
             FrameSend(true, true);
         }
         /// <summary>
@@ -100,7 +100,7 @@ namespace Quanovex.Views.PopupViews
                 DataFraming("PEQ " + chn, "Band" + i, "Gain", Convert.ToInt32(peq[i].Gain * 10 + 1000));
                 // Q is sent in hundredths. For example, 0.71 becomes 71.
                 DataFraming("PEQ " + chn, "Band" + i, "Q", Convert.ToInt32(peq[i].Q * 100));
-                DataFraming("PEQ " + chn, "Band" + i, "Bypass", (int)peq[i].Bypass);
+                DataFraming("PEQ " + chn, "Band" + i, "Bypass", peq[i].Bypass);
                 // One frame is sent per band, after all four fields of that band are framed.
                 FrameSend(true, true);
             }

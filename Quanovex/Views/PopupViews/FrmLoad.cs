@@ -243,7 +243,7 @@ namespace Quanovex.Views.PopupViews
                                              {
                                                  if (_no == _startupNo)
                                                  {
-                                                     NetController.GetInstance().WriteStartupNo((byte) 0xff);
+                                                     NetController.GetInstance().WriteStartupNo(0xff);
                                                  }
 
 

@@ -619,7 +619,7 @@ namespace Widgets.Components.Equalizer
                     return;
                 }
 
-                for (int i = 0; i < (int)_peqCount; i++)
+                for (int i = 0; i < _peqCount; i++)
                 {
                     EqItem item = EqItems[i];
                     if (item.EqIndex >= _showNum)
@@ -800,7 +800,7 @@ namespace Widgets.Components.Equalizer
                 }
 
                 // Only the first ShowNum items are affected. Items beyond it stay hidden.
-                for (int i = 0; i < (int)_showNum; i++)
+                for (int i = 0; i < _showNum; i++)
                 {
                     EqItems[i].Visible = _allVisible;
                 }
@@ -1278,7 +1278,7 @@ namespace Widgets.Components.Equalizer
 
                 // Q is changed in the list chosen by CurrPEQListIndex, while the curve is drawn
                 // from list 0.
-                float oldQ = _peqList[_currPEQListIndex][(int)CurrEqItem.EqIndex].Q;
+                float oldQ = _peqList[_currPEQListIndex][CurrEqItem.EqIndex].Q;
                 // Every 2 px of horizontal right-drag adds or removes 0.1 of Q. Dragging 20 px
                 // right from Q 1.0 gives 2.0. p1.X is moved to the current X on each event, so the
                 // steps add up from the previous event rather than from the press point.
@@ -1296,7 +1296,7 @@ namespace Widgets.Components.Equalizer
                 }
                 // The string round trip rounds Q to three decimals. Both directions use the
                 // current culture, so the parse accepts what ToString wrote.
-                _peqList[_currPEQListIndex][(int)CurrEqItem.EqIndex].Q = float.Parse(newQ.ToString("0.000"));
+                _peqList[_currPEQListIndex][CurrEqItem.EqIndex].Q = float.Parse(newQ.ToString("0.000"));
                 Invalidate();
 
                 if (PeqMoved != null)
@@ -2064,14 +2064,14 @@ namespace Widgets.Components.Equalizer
                 return;
             }
 
-            float gain = (float)_peqList[(int)(_currPEQListIndex)][(int)_currEqIndex].Gain;
+            float gain = _peqList[_currPEQListIndex][_currEqIndex].Gain;
             // The header is split into eight equal columns right of TableLeft. Num, Freq, Q and
             // Gain use columns 0 to 3, and HPF and LPF use columns 4 and 5.
             int width = (Width - (int)_tableLeft) >> 3;
             // Band numbers are shown 1-based.
             g.DrawString(_textList["Num"] + (_currEqIndex + 1), Font, textBrush, _tableLeft, 4f);
-            g.DrawString(_textList["Freq"] + _peqList[(int)(_currPEQListIndex)][(int)_currEqIndex].Fc + "Hz", Font, textBrush, _tableLeft + width, 4f);
-            g.DrawString(_textList["Q"] + _peqList[(int)(_currPEQListIndex)][(int)_currEqIndex].Q, Font, textBrush, _tableLeft + width * 2, 4f);
+            g.DrawString(_textList["Freq"] + _peqList[_currPEQListIndex][_currEqIndex].Fc + "Hz", Font, textBrush, _tableLeft + width, 4f);
+            g.DrawString(_textList["Q"] + _peqList[_currPEQListIndex][_currEqIndex].Q, Font, textBrush, _tableLeft + width * 2, 4f);
             g.DrawString(_textList["Gain"] + gain + "dB", Font, textBrush, _tableLeft + width * 3, 4f);
 
             if (_hLpCount == 0)
@@ -2182,8 +2182,8 @@ namespace Widgets.Components.Equalizer
                 // division gives 9 px and 27 px.
                 int iy = Convert.ToInt32(TableTop + SVRangeHeight + _hlpItemSize.Height / 2);
                 int iy2 = Convert.ToInt32(TableTop + SVRangeHeight + _hlpItemSize.Height / 2 * 3);
-                int ix = Convert.ToInt32(TableLeft + ((float)Math.Log10((double)(_hLpList[i][0].Fc)) - 1) * OffsetX - _hlpItemSize.Width / 2f);
-                int ix2 = Convert.ToInt32(TableLeft + ((float)Math.Log10((double)(_hLpList[i][1].Fc)) - 1) * OffsetX - _hlpItemSize.Width / 2f);
+                int ix = Convert.ToInt32(TableLeft + ((float)Math.Log10(_hLpList[i][0].Fc) - 1) * OffsetX - _hlpItemSize.Width / 2f);
+                int ix2 = Convert.ToInt32(TableLeft + ((float)Math.Log10(_hLpList[i][1].Fc) - 1) * OffsetX - _hlpItemSize.Width / 2f);
 
                 RectangleF rh = new RectangleF(ix, iy, _hlpItemSize.Width, _hlpItemSize.Height);
                 h.Rectangle = rh;
@@ -2402,19 +2402,19 @@ namespace Widgets.Components.Equalizer
                 fc = (float)Convert.ToDecimal(fc.ToString(format));
                 if (fc > _maxFC)
                 {
-                    fc = (float)_maxFC;
+                    fc = _maxFC;
                 }
 
                 //换算并设置均衡频率
-                _peqList[(int)(_currPEQListIndex)][item.EqIndex].Fc = Convert.ToUInt32(fc);
+                _peqList[_currPEQListIndex][item.EqIndex].Fc = Convert.ToUInt32(fc);
             }
 
             if (item.LockParameter != LockType.Gain)
             {
                 //换算控点的增益
                 rec.Y = Convert.ToInt32(y);
-                float maxrang = (float)MaxTickGain;
-                float minrang = (float)MinTickGain;
+                float maxrang = MaxTickGain;
+                float minrang = MinTickGain;
                 // This maps the centre y back to dB. For example, in a 240 px table with ticks at
                 // ±18, a centre 60 px below the top gives 18 - 60/240 * 36 = 9 dB. The result is
                 // rounded to one decimal.
@@ -2422,7 +2422,7 @@ namespace Widgets.Components.Equalizer
                 float gain = MaxTickGain - yrang;
 
                 //设置均衡增益
-                _peqList[(int)(_currPEQListIndex)][(int)item.EqIndex].Gain = (float)Convert.ToDecimal(gain.ToString("0.0"));
+                _peqList[_currPEQListIndex][item.EqIndex].Gain = (float)Convert.ToDecimal(gain.ToString("0.0"));
             }
 
             // When the clamped position equals the current one, repainting and PeqMoved are
@@ -2754,7 +2754,7 @@ namespace Widgets.Components.Equalizer
         /// <param name="gain"></param>
         public void SetEqGain(int eqIndex, float gain)
         {
-            EqItem item = _eqItems[(int)eqIndex];
+            EqItem item = _eqItems[eqIndex];
 
             //获取控点的高度范围
             float VRange = Math.Abs(_maxTickGain - _minTickGain);
@@ -2765,10 +2765,10 @@ namespace Widgets.Components.Equalizer
 
             //设置物理位置
             RectangleF rec = item.Rectangle;
-            rec.Y = (float)_tableTop + SVRangeHeight - _eqItemSize.Height / 2f - 0.5f;
+            rec.Y = _tableTop + SVRangeHeight - _eqItemSize.Height / 2f - 0.5f;
 
             //设置均衡参数
-            _peqList[(int)(_currPEQListIndex)][(int)eqIndex].Gain = gain;
+            _peqList[_currPEQListIndex][eqIndex].Gain = gain;
 
             item.Rectangle = rec;
             Invalidate();
@@ -2782,15 +2782,15 @@ namespace Widgets.Components.Equalizer
         public void SetEqFc(int eqIndex, float fc)
         {
             //找出参数，以及控点
-            EqItem item = _eqItems[(int)eqIndex];
+            EqItem item = _eqItems[eqIndex];
 
             //设置滑块的物理图形位置
             RectangleF rec = item.Rectangle;
             // x = TableLeft + (log10(fc) - 1) * OffsetX puts 1 kHz at 2*OffsetX. Unlike a drag,
             // this applies no range clamp.
-            rec.X = (float)Convert.ToInt32(_tableLeft + ((float)Math.Log10((double)fc) - 1f) * OffsetX - _eqItemSize.Width / 2f);
+            rec.X = Convert.ToInt32(_tableLeft + ((float)Math.Log10((double)fc) - 1f) * OffsetX - _eqItemSize.Width / 2f);
             //设置均衡参数
-            _peqList[(int)(_currPEQListIndex)][(int)eqIndex].Fc = Convert.ToUInt16(fc);
+            _peqList[_currPEQListIndex][eqIndex].Fc = Convert.ToUInt16(fc);
 
             item.Rectangle = rec;
             Invalidate();
@@ -2803,7 +2803,7 @@ namespace Widgets.Components.Equalizer
         /// <param name="type"></param>
         public void SetEqType(int eqIndex, byte type)
         {
-            _peqList[(int)(_currPEQListIndex)][(int)eqIndex].Type = type;
+            _peqList[_currPEQListIndex][eqIndex].Type = type;
             Invalidate();
         }
 
@@ -2814,7 +2814,7 @@ namespace Widgets.Components.Equalizer
         /// <param name="Qvalue"></param>
         public void SetEqQ(int eqIndex, float Qvalue)
         {
-            _peqList[(int)(_currPEQListIndex)][(int)eqIndex].Q = Qvalue;
+            _peqList[_currPEQListIndex][eqIndex].Q = Qvalue;
             Invalidate();
         }
 
@@ -2825,7 +2825,7 @@ namespace Widgets.Components.Equalizer
         /// <param name="bypass"></param>
         public void SetEqBypass(int eqIndex, byte bypass)
         {
-            _peqList[(int)(_currPEQListIndex)][(int)eqIndex].Bypass = bypass;
+            _peqList[_currPEQListIndex][eqIndex].Bypass = bypass;
             Invalidate();
         }
 
@@ -2847,7 +2847,7 @@ namespace Widgets.Components.Equalizer
             }
 
             //找出参数，以及控点
-            EqItem item = _eqItems[(int)eqIndex];
+            EqItem item = _eqItems[eqIndex];
 
             //设置滑块的物理图形位置
             RectangleF rec = item.Rectangle;
@@ -2860,12 +2860,12 @@ namespace Widgets.Components.Equalizer
             rec.X = _tableLeft + ((float)Math.Log10(fc) - 1) * OffsetX - _eqItemSize.Width / 2f;
 
             //设置均衡参数
-            _peqList[(int)(_currPEQListIndex)][(int)eqIndex].Gain = gain;
+            _peqList[_currPEQListIndex][eqIndex].Gain = gain;
             // The (uint) cast truncates the fraction, whereas SetEqFc rounds.
-            _peqList[(int)(_currPEQListIndex)][(int)eqIndex].Fc = (uint)fc;
-            _peqList[(int)(_currPEQListIndex)][(int)eqIndex].Type = type;
-            _peqList[(int)(_currPEQListIndex)][(int)eqIndex].Q = Qvalue;
-            _peqList[(int)(_currPEQListIndex)][(int)eqIndex].Bypass = bypass;
+            _peqList[_currPEQListIndex][eqIndex].Fc = (uint)fc;
+            _peqList[_currPEQListIndex][eqIndex].Type = type;
+            _peqList[_currPEQListIndex][eqIndex].Q = Qvalue;
+            _peqList[_currPEQListIndex][eqIndex].Bypass = bypass;
 
             item.Rectangle = rec;
             Invalidate();
@@ -2885,11 +2885,11 @@ namespace Widgets.Components.Equalizer
         {
             // index must already be a key in _peqList. InitPeq only adds key 0, and PeqList
             // exposes the dictionary so callers can add more. No item moves here.
-            _peqList[index][(int)eqIndex].Gain = gain;
-            _peqList[index][(int)eqIndex].Fc = Convert.ToUInt16(fc);
-            _peqList[index][(int)eqIndex].Type = type;
-            _peqList[index][(int)eqIndex].Q = Qvalue;
-            _peqList[index][(int)eqIndex].Bypass = bypass;
+            _peqList[index][eqIndex].Gain = gain;
+            _peqList[index][eqIndex].Fc = Convert.ToUInt16(fc);
+            _peqList[index][eqIndex].Type = type;
+            _peqList[index][eqIndex].Q = Qvalue;
+            _peqList[index][eqIndex].Bypass = bypass;
             Invalidate();
         }
 
