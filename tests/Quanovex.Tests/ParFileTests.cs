@@ -48,12 +48,13 @@ namespace Quanovex.Tests
             Assert.Equal(saved, Dsp.Mem[delay]);
             // A file of fewer than ten registers is sent too.
             map = (Dictionary<ushort, ushort>)ObjHelper.DeserializeBinary(File.ReadAllBytes(path));
-            File.WriteAllBytes(other, ObjHelper.SerializeObject(map.Where(p => p.Key < 3 || p.Key == delay).ToDictionary(p => p.Key, p => p.Key == delay ? (ushort)555 : p.Value)));
+            File.WriteAllBytes(other, ObjHelper.SerializeObject(map.Where(p => p.Key < 3 || p.Key == delay).ToDictionary(p => p.Key, p => p.Value)));
+            Dsp.Mem[delay] = 777;
             Dsp.Mem[0x1003] = 0;
             Open(other);
             Assert.True(App.WaitFor(() => Dsp.Mem[0x1003] == 0xff, 20000));
             DataPool.SavePath = null;
-            Assert.Equal(555, Dsp.Mem[delay]);
+            Assert.Equal(saved, Dsp.Mem[delay]);
         }
     }
 }
