@@ -69,9 +69,7 @@ namespace Quanovex.Communication
         public static void SendThreadStart()
         {
             // Frames queued before the thread starts are discarded.
-            if (DevFrameQueue != null && DevFrameQueue.Count > 0)
-                lock (DevFrameQueue)
-                    DevFrameQueue.Clear();
+            ClearFrameQueue();
 
             if (sendThrd == null || !sendThrd.IsAlive)
                 sendThrd = new Thread(DataSend);
@@ -92,9 +90,7 @@ namespace Quanovex.Communication
                 sendThrd.Abort();
                 sendThrd = null;
             }
-            if (DevFrameQueue != null && DevFrameQueue.Count > 0)
-                lock (DevFrameQueue)
-                    DevFrameQueue.Clear();
+            ClearFrameQueue();
         }
         /// <summary>
         /// suspend thread flag
