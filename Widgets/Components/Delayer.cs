@@ -387,9 +387,8 @@ namespace Widgets.Components
         /// </summary>
         protected override void OnSizeChanged(EventArgs e)
         {
-            base.OnSizeChanged(e);
             // A zero-sized control, such as a minimized one, would collapse every child to zero.
-            if (this.Width < 1 || this.Height < 1) return;
+            if (this.Width < 1 || this.Height < 1) { base.OnSizeChanged(e); return; }
             int btnWidth = (int)(this.Width * 0.12549f);
             int btnHeight = (int)(this.Height * 0.08695f);
             int btnMarginTop = (int)(this.Height * 0.0435f);
