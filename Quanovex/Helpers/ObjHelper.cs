@@ -8,6 +8,7 @@ using System.Xml.Serialization;
 using System.IO;
 using System.Data;
 using System.Windows.Forms;
+using System.Runtime.Serialization;
 using System.Runtime.Serialization.Formatters.Binary;
 
 namespace Quanovex.Helpers
@@ -17,6 +18,22 @@ namespace Quanovex.Helpers
     /// </summary>
     public class ObjHelper
     {
+        /// <summary>
+        /// Lets a parameter file name only the types a Dictionary&lt;ushort, ushort&gt; is saved as.
+        /// </summary>
+        private class ParBinder : SerializationBinder
+        {
+            public override Type BindToType(string assemblyName, string typeName)
+            {
+                Type type = Type.GetType(typeName + ", " + assemblyName);
+                if (type == typeof(Dictionary<ushort, ushort>) || type == typeof(KeyValuePair<ushort, ushort>) || type == typeof(KeyValuePair<ushort, ushort>[]) || type == EqualityComparer<ushort>.Default.GetType())
+                {
+                    return type;
+                }
+                throw new SerializationException(typeName);
+            }
+        }
+
         public static byte[] RawSerialize(object anything)
         {
             int rawsize = Marshal.SizeOf(anything);
@@ -55,6 +72,7 @@ namespace Quanovex.Helpers
              //把Buffer中的信息填入数据流中
              memStream.Position = 0; //设置数据流的开始位置
              BinaryFormatter serializer = new BinaryFormatter();
+             serializer.Binder = new ParBinder();
              object newobj;
              newobj = serializer.Deserialize(memStream);
              memStream.Close();
