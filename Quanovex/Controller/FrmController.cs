@@ -406,8 +406,7 @@ namespace Quanovex.Controller
 			{
 				return false;
 			}
-			Save(path);
-			return true;
+			return Save(path);
 		}
 
 		public bool SaveAsFile()
@@ -421,15 +420,14 @@ namespace Quanovex.Controller
 			{
 				return false;
 			}
-			Save(path);
-			return true;
+			return Save(path);
 		}
 
-		public void Save(string path)
+		public bool Save(string path)
 		{
 			if (path == null)
 			{
-				return;
+				return false;
 			}
 			DataPool.SavePath = path;
 
@@ -438,9 +436,11 @@ namespace Quanovex.Controller
 			{
 				string fileName = path.Substring(path.LastIndexOf("\\") + 1);
 				fileName = fileName.Substring(0, fileName.LastIndexOf("."));
-			}
 
-			ShowTips("M0014");
+				ShowTips("M0014");
+				return true;
+			}
+			return false;
 		}
 
 		private string GetSavePath(bool isSave)

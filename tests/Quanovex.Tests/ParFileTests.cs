@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Runtime.Serialization;
 using System.Windows.Forms;
 using Quanovex.DB;
 using Quanovex.Helpers;
@@ -53,6 +54,10 @@ namespace Quanovex.Tests
             Dsp.Mem[0x1003] = 0;
             Open(other);
             Assert.True(App.WaitFor(() => Dsp.Mem[0x1003] == 0xff, 20000));
+            // A save that fails shows no "Saved" tip, and a file of another type is not read.
+            DataPool.SavePath = Path.Combine(path + ".missing", "x.PAR");
+            Assert.Equal(0, App.Message(DialogResult.OK, () => App.Menu("save")));
+            Assert.Throws<SerializationException>(() => ObjHelper.DeserializeBinary(ObjHelper.SerializeObject(new List<int> { 1 })));
             DataPool.SavePath = null;
             Assert.Equal(saved, Dsp.Mem[delay]);
         }
