@@ -150,7 +150,7 @@ namespace Widgets.Components
                 
                 // Limits, step and value are stored in milliseconds and converted for the editor
                 // here. _unit must be assigned first because MsToOther reads it. Example: the 50
-                // ms default maximum shows as about 1732.8 cm or 680.3 ft.
+                // ms default maximum shows as about 1732.8 cm or 56.7 ft.
                 edt_delay.MaxValue = MsToOther(_maxValue);
                 edt_delay.MinValue = MsToOther(_minValue);
                 edt_delay.Increment = MsToOther(_stepvalue);
@@ -570,7 +570,7 @@ namespace Widgets.Components
                     toMsVal = currentV * percent;
                     break;
                 case Widgets.Enums.Units.FT:
-                    percent = 0.07350001f;
+                    percent = 0.882f;
                     toMsVal = currentV * percent;
                     break;
                 case Widgets.Enums.Units.MS:
@@ -594,7 +594,7 @@ namespace Widgets.Components
                     toMsVal = (currentV / percent);
                     break;
                 case Widgets.Enums.Units.FT:
-                    percent = 0.07350001f;
+                    percent = 0.882f;
                     toMsVal = currentV / percent;
                     break;
                 case Widgets.Enums.Units.MS:

@@ -1,9 +1,11 @@
 using System.Collections.Generic;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using Widgets.BaseWidgets.BTackBar;
 using Widgets.Components;
 using Widgets.Controls;
+using Widgets.Enums;
 using Xunit;
 
 namespace Quanovex.Tests
@@ -57,6 +59,14 @@ namespace Quanovex.Tests
             typeof(Control).GetMethod("OnKeyDown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(inner, new object[] { new KeyEventArgs(Keys.Enter) });
             Assert.Equal(15f, box.Value);
             Assert.Equal(1, raised);
+        }
+
+        [Fact]
+        public void DelayRegulatorShowsTheDelayInFeet()
+        {
+            var reg = new DelayRegulator { Value = 1 };
+            reg.Unit = Units.FT;
+            Assert.Equal(1.13, reg.Controls.OfType<TextBoxEx>().First().Value, 2);
         }
     }
 }
