@@ -342,7 +342,7 @@ namespace Quanovex.Controller
             for (var i = 0; i < num; i++)
             {
                 var protocols = ParamsHelper.GetSingleProtocols((ushort) (addr + i));
-                if (!protocols.Mod.Contains("PresetName"))
+                if (protocols == null || !protocols.Mod.Contains("PresetName"))
                     return null;
                 byte[] temp = new byte[2];
                 temp[0] = frame[8 + i * 2];

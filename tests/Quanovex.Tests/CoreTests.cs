@@ -104,6 +104,8 @@ namespace Quanovex.Tests
             Assert.True(ev.WaitOne(5000));
             DataProcessor.UpdateEvents -= h;
             Assert.Equal("", name);
+            // A reply whose registers run past the name's is refused.
+            Assert.Null(Net.ParsePresentName(new byte[] { 0, 0, 0, 0, 0x30, 0x10, 0, 4, 0x41, 0x41, 0x41, 0x41, 0x41, 0x41, 0x41, 0x41, 0, 0 }, ref n));
         }
 
         [Fact]
